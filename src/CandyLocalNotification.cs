@@ -13,6 +13,17 @@ public class CandyLocalNotification
             _id = GamePush.iPushIDCount;
             GamePush.iPushIDCount++;
         }
+		#if UNITY_ANDROID
+		if (Application.platform == RuntimePlatform.Android) {
+			try {
+				AndroidJavaClass notificationManager = new AndroidJavaClass ("com.candy.localnotifications.CandyNotificationManager");
+				notificationManager.CallStatic ("SendNotification", _id, delay, title, message, bgColor.ToInt (), sound, vibrate, lights, bigIcon, (int)executeMode);
+			} catch (Exception e) {
+				Debug.LogWarning ("CandyLocalNotifications - Error scheduling notification: " + e);
+			}
+		} else
+			Debug.Log ("Attempted to SendNotification on a platform not supported by Candy Local Notifications.");
+		#endif
     }
 
 	public static void SendRepeatingNotification (int id, long delay, long timeout, string title, string message, Color32 bgColor, bool sound = true, bool vibrate = true, bool lights = true, string bigIcon = "")

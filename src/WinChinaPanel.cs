@@ -141,15 +141,14 @@ public class WinChinaPanel : WinChinaPanelBase {
 		// unclaimed, so replaying a level for the same or fewer stars grants nothing.
 		if (iGettimes == 0 && Singleton<LevelManager>.Instance.iStarResult >= 1) {
 			int NowCnGb = 0;
-			// Every star level up to the result that has not been claimed yet raises the running
-			// amount by 2000, and that running amount is added each time. With stars 1 to 3 all
-			// unclaimed, 2000, 4000 and 6000 are added and the label shows x6000. Each star is
-			// then marked so it never pays again.
+			// Every star level up to the result that has not been claimed yet pays 2000, and the
+			// label shows the sum: x6000 with stars 1 to 3 all unclaimed. Each star is then marked
+			// so it never pays again.
 			for (int i = 1; i <= Singleton<LevelManager>.Instance.iStarResult; i++) {
 				iGettimes = Singleton<DataManager>.Instance.GetDBKey("DB_RewardGBForWin" + Singleton<LevelManager>.Instance.iLevelIndex + "Start_" + i, 0);
 				if (iGettimes == 0) {
 					NowCnGb += 2000;
-					Singleton<UserManager>.Instance.AddcnGb(NowCnGb);
+					Singleton<UserManager>.Instance.AddcnGb(2000);
 					Singleton<DataManager>.Instance.SaveDBKey("DB_RewardGBForWin" + Singleton<LevelManager>.Instance.iLevelIndex + "Start_" + i, 1);
 				}
 			}
@@ -501,8 +500,8 @@ public class WinChinaPanel : WinChinaPanelBase {
 		GparUI_winStar.transform.SetParent(LGameStar[index].transform, false);
 		// The Next button opens only after the last earned star. With zero stars no PlayStar runs,
 		// so nothing here opens it.
-		if (index == index2 - 1 && WinPanel.panel) {
-			WinPanel.panel.OpenNextBtn();
+		if (index == index2 - 1 && panel) {
+			panel.OpenNextBtn();
 		}
 	}
 }

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class BarrierObj : MonoBehaviour {
+
+	public int row;
+	public int col;
+	public string key;
+
+	public void InitBarrier(int _row, int _col, string _key)
+	{
+		row = _row;
+		col = _col;
+		key = _key;
+		transform.localPosition = Ulti.GetPositionByRowCol(row, col);
+	}
+}

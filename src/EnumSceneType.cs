@@ -1,0 +1,5 @@
+public enum EnumSceneType
+{
+	LevelScene,
+	GameScene,
+}

@@ -1,0 +1,5 @@
+public enum EnumUIType
+{
+	WinUI,
+	TipWinUI,
+}

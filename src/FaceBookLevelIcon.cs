@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Game component that the panels only bind (field type / GetComponent target); it has no code here.
+public class FaceBookLevelIcon : MonoBehaviour
+{
+}

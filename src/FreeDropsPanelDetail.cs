@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// References that FreeDropsPanelBase.SetAllMemberValue binds from the prefab by path.
+/// </summary>
+[Serializable]
+public class FreeDropsPanelDetail
+{
+	public Text Level_Interface_Level_S_Text;
+	public UnityEngine.UI.Shadow Level_Interface_Level_S_Shadow;
+	public UnityEngine.UI.ContentSizeFitter Level_Interface_Level_S_ContentSizeFitter;
+	public Image Titlebg_Image;
+	public Text Fail_InterFace_Restart_Text;
+	public UnityEngine.UI.Shadow Fail_InterFace_Restart_Shadow;
+	public UnityEngine.UI.ContentSizeFitter Fail_InterFace_Restart_ContentSizeFitter;
+	public Image Retryt_Button_Image;
+	public Button Retryt_Button_Button;
+	public Text Fail_InterFace_Restart1_Text;
+	public UnityEngine.UI.Shadow Fail_InterFace_Restart1_Shadow;
+	public UnityEngine.UI.ContentSizeFitter Fail_InterFace_Restart1_ContentSizeFitter;
+	public Image Image_Image;
+	public Image bg_Image;
+}

@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// References that GoogleVideoPanelBase.SetAllMemberValue binds from the prefab by path.
+/// </summary>
+[Serializable]
+public class GoogleVideoPanelDetail
+{
+	public Text Fail_InterFace_Restart2_Text;
+	public Shadow Fail_InterFace_Restart2_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart2_ContentSizeFitter;
+	public Image Image_Image;
+	public Text Level_Interface_Level_S_Text;
+	public Shadow Level_Interface_Level_S_Shadow;
+	public ContentSizeFitter Level_Interface_Level_S_ContentSizeFitter;
+	public Image Titlebg_Image;
+	public Text Fail_InterFace_Restart_Text;
+	public Shadow Fail_InterFace_Restart_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart_ContentSizeFitter;
+	public Image Retryt_Button_Image;
+	public Button Retryt_Button_Button;
+	public Image S_CloseButton_Image;
+	public Button S_CloseButton_Button;
+	public Image bg_Image;
+}

@@ -1,0 +1,6 @@
+public enum LevelsType
+{
+	NORMAL,
+	TIGER,
+	WOLF
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// References that LoseChinaPanelBase.SetAllMemberValue binds from the prefab by path.
+/// </summary>
+[Serializable]
+public class LoseChinaPanelDetail
+{
+	public Image mask_Image;
+	public Text Fail_InterFace_Restart1_Text;
+	public Shadow Fail_InterFace_Restart1_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart1_ContentSizeFitter;
+	public Text Win_InterFace_Score_Text;
+	public Shadow Win_InterFace_Score_Shadow;
+	public ContentSizeFitter Win_InterFace_Score_ContentSizeFitter;
+	public Text Score_Text;
+	public Shadow Score_Shadow;
+	public ContentSizeFitter Score_ContentSizeFitter;
+	public Image Image_Image;
+	public Image center_Image;
+	public Text Level_Interface_Level_S_Text;
+	public Shadow Level_Interface_Level_S_Shadow;
+	public ContentSizeFitter Level_Interface_Level_S_ContentSizeFitter;
+	public Image Titlebg_Image;
+	public Text Fail_InterFace_Restart_Text;
+	public Shadow Fail_InterFace_Restart_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart_ContentSizeFitter;
+	public Image RetrytBtn_Image;
+	public Button RetrytBtn_Button;
+	public Image S_CloseButton_Image;
+	public Button S_CloseButton_Button;
+	public Image bg_Image;
+	public Image Panel_Image;
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Changes to one of the game's scenes.
+/// </summary>
+public class SceneManager : Singleton<SceneManager>
+{
+	public void ChangeScene(EnumSceneType scene)
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene(scene.ToString());
+	}
+}

@@ -1,0 +1,7 @@
+public enum SkillType
+{
+	None,
+	Line,
+	Bomb,
+	Color
+}

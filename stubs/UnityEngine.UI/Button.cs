@@ -1,0 +1,18 @@
+// Stand-in for Unity's UnityEngine.UI.Button: onClick is the click event; the host clicks with button.onClick.Invoke().
+namespace UnityEngine.UI
+{
+	public class Selectable : MonoBehaviour
+	{
+		public bool interactable = true;
+	}
+
+	public class Button : Selectable
+	{
+		[System.Serializable]
+		public class ButtonClickedEvent : UnityEngine.Events.UnityEvent
+		{
+		}
+
+		public ButtonClickedEvent onClick = new ButtonClickedEvent();
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity's UnityEngine.UI.Text: holds its string (nothing is drawn).
+namespace UnityEngine.UI
+{
+	public class Text : MaskableGraphic
+	{
+		public string text = "";
+	}
+}

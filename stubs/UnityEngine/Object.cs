@@ -1,0 +1,105 @@
+// Stand-in for Unity's UnityEngine.Object, Component, Behaviour, MonoBehaviour and the coroutine yield types (the engine can't be had here).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	/// <summary>Base of every engine object: compares equal to null (and is false) once destroyed.</summary>
+	public class Object
+	{
+		internal bool destroyed;
+
+		public virtual string name { get; set; }
+
+		static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
+
+		public static bool operator ==(Object a, Object b) => Dead(a) || Dead(b) ? Dead(a) && Dead(b) : ReferenceEquals(a, b);
+		public static bool operator !=(Object a, Object b) => !(a == b);
+		public static implicit operator bool(Object o) => !Dead(o);
+		public override bool Equals(object other) => other is Object o ? this == o : other == null && Dead(this);
+		public override int GetHashCode() => base.GetHashCode();
+		public override string ToString() => name + " (" + GetType().FullName + ")";
+
+		internal Object Copy() => (Object)MemberwiseClone();
+
+		/// <summary>Clones a GameObject tree (or a component's tree, returning the clone's matching component).</summary>
+		public static T Instantiate<T>(T original) where T : Object => Cloner.Instantiate(original, null, false);
+		public static T Instantiate<T>(T original, Transform parent) where T : Object => Cloner.Instantiate(original, parent, false);
+		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => Cloner.Instantiate(original, parent, worldPositionStays);
+
+		/// <summary>Destroys at once, or after t seconds of host time.</summary>
+		public static void Destroy(Object obj, float t = 0f) => Host.Destroy(obj, t);
+		public static void DestroyObject(Object obj, float t = 0f) => Host.Destroy(obj, t);
+		public static void DestroyImmediate(Object obj) => Host.Destroy(obj, 0f);
+	}
+
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+		public Transform transform => gameObject.transform;
+
+		public override string name { get => gameObject.name; set => gameObject.name = value; }
+
+		public T GetComponent<T>() => gameObject.GetComponent<T>();
+		public Component GetComponent(Type type) => gameObject.GetComponent(type);
+	}
+
+	public class Behaviour : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+
+	/// <summary>
+	/// Awake/Start/Update are found by name along the BaseType chain (private ones too) and run by Host.Frame.
+	/// </summary>
+	public class MonoBehaviour : Behaviour
+	{
+		internal bool awoken, started;
+
+		/// <summary>Runs the routine to its first yield at once; the host loop resumes it. Null on an inactive object.</summary>
+		public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
+
+		public void StopCoroutine(Coroutine routine)
+		{
+			if (routine != null) routine.done = true;
+		}
+
+		public void StopAllCoroutines() => Host.StopCoroutines(c => c.owner == this);
+	}
+
+	public class YieldInstruction
+	{
+	}
+
+	/// <summary>A running routine: a stack of enumerators (a yielded IEnumerator runs inside) and what it waits for.</summary>
+	public sealed class Coroutine : YieldInstruction
+	{
+		internal MonoBehaviour owner;
+		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		internal object wait;
+		internal int frame;
+		internal double resumeAt;
+		internal bool done;
+	}
+
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		internal readonly float seconds;
+		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+	}
+
+	public sealed class WaitForEndOfFrame : YieldInstruction
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class SerializeField : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class HideInInspector : Attribute
+	{
+	}
+}
