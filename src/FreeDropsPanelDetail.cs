@@ -9,17 +9,17 @@ using UnityEngine.UI;
 public class FreeDropsPanelDetail
 {
 	public Text Level_Interface_Level_S_Text;
-	public UnityEngine.UI.Shadow Level_Interface_Level_S_Shadow;
-	public UnityEngine.UI.ContentSizeFitter Level_Interface_Level_S_ContentSizeFitter;
+	public Shadow Level_Interface_Level_S_Shadow;
+	public ContentSizeFitter Level_Interface_Level_S_ContentSizeFitter;
 	public Image Titlebg_Image;
 	public Text Fail_InterFace_Restart_Text;
-	public UnityEngine.UI.Shadow Fail_InterFace_Restart_Shadow;
-	public UnityEngine.UI.ContentSizeFitter Fail_InterFace_Restart_ContentSizeFitter;
+	public Shadow Fail_InterFace_Restart_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart_ContentSizeFitter;
 	public Image Retryt_Button_Image;
 	public Button Retryt_Button_Button;
 	public Text Fail_InterFace_Restart1_Text;
-	public UnityEngine.UI.Shadow Fail_InterFace_Restart1_Shadow;
-	public UnityEngine.UI.ContentSizeFitter Fail_InterFace_Restart1_ContentSizeFitter;
+	public Shadow Fail_InterFace_Restart1_Shadow;
+	public ContentSizeFitter Fail_InterFace_Restart1_ContentSizeFitter;
 	public Image Image_Image;
 	public Image bg_Image;
 }

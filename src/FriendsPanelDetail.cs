@@ -15,8 +15,8 @@ public class FriendsPanelDetail
 	public Button S_CloseButton_Button;
 	public Image Image1_Image;
 	public Text playwithfirends_Text;
-	public UnityEngine.UI.Shadow playwithfirends_Shadow;
-	public UnityEngine.UI.ContentSizeFitter playwithfirends_ContentSizeFitter;
+	public Shadow playwithfirends_Shadow;
+	public ContentSizeFitter playwithfirends_ContentSizeFitter;
 	public Image Titlebg_Image;
 	public Image Image2_Image;
 }

@@ -1,7 +1,4 @@
 public enum SkillType
 {
-	None,
-	Line,
-	Bomb,
-	Color
+	None
 }

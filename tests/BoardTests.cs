@@ -266,7 +266,7 @@ public class BoardTests
 	[Theory]
 	[InlineData(6, SkillType.None, false, true, true)]
 	[InlineData(7, SkillType.None, false, true, false)]
-	[InlineData(1, SkillType.Line, false, true, false)]
+	[InlineData(1, (SkillType)1, false, true, false)]
 	[InlineData(1, SkillType.None, true, true, false)]
 	[InlineData(1, SkillType.None, false, false, false)]
 	public void AddFlea_WhichNeighbourTaken(int type, SkillType skill, bool hasTop, bool hasCandy, bool taken)

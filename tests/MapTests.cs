@@ -45,7 +45,6 @@ public class MapTests
 			var c = cell.AddComponent<MapCell>();
 			c.BtnObj = btn;
 			c.MapBtnParObj = Host.AsPrefab(new GameObject("btns"));
-			c.Btns = new List<GameObject>();
 			cells.Add(c);
 		}
 	}

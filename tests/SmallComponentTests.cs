@@ -240,6 +240,15 @@ public class SmallComponentTests
 	}
 
 	[Fact]
+	public void APluginErrorIsLoggedAsAWarning()
+	{
+		Host.Reset();
+		AndroidJavaObject.Failure = new System.Exception("no plugin");
+		CandyLocalNotification.SendNotification(5000, "T", "M", new Color32());
+		Assert.Contains(Debug.Logs, l => l.StartsWith("[Warning] ") && l.Contains("no plugin"));
+	}
+
+	[Fact]
 	public void PushIdsCountUpOnlyWhenPushIsOn()
 	{
 		Host.Reset();

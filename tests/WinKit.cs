@@ -50,7 +50,7 @@ static class WinKit
 		MonoBehaviour screen;
 		if (kind == WU)
 		{
-			screen = Build(typeof(WinUI), "Next_Btn", "Close_Btn", true);
+			screen = Build(typeof(WinUI), "Next_Btn", "Close_Btn");
 			WinUI w = (WinUI)screen;
 			w.Next_Btn.GetComponent<Button>().onClick.AddListener(w.NextLevel);
 			w.Close_Btn.GetComponent<Button>().onClick.AddListener(w.Quit);
@@ -59,7 +59,7 @@ static class WinKit
 		else
 		{
 			bool win = kind == W;
-			MonoBehaviour prefab = Build(win ? typeof(WinPanel) : typeof(WinChinaPanel), win ? "Next_Button" : "NextBtn", "S_CloseButton", win, true);
+			MonoBehaviour prefab = Build(win ? typeof(WinPanel) : typeof(WinChinaPanel), win ? "Next_Button" : "NextBtn", "S_CloseButton", true);
 			Resources.Put("UIPanel/" + kind, prefab.gameObject);
 			UI.Instance.OpenPanel(kind == W ? UIPanelType.Win : UIPanelType.WinChina, null);
 			screen = UI.Instance.panels.Peek();
@@ -75,7 +75,7 @@ static class WinKit
 		screen.transform.Find("Panel/bg/" + name).GetComponent<Button>().onClick.Invoke();
 	}
 
-	static MonoBehaviour Build(Type cls, string next, string close, bool share, bool prefab = false)
+	static MonoBehaviour Build(Type cls, string next, string close, bool prefab = false)
 	{
 		GameObject root = new GameObject(cls.Name);
 		if (prefab)
@@ -107,11 +107,8 @@ static class WinKit
 		Set("Next_Btn", nextBtn);
 		Set("Win_InterFace_Next", Node("Panel/bg/" + next + "/Win_InterFace_Next", text).GetComponent<Text>());
 		Set("Close_Btn", Node("Panel/bg/" + close, button));
-		if (share)
-		{
-			Set("Share_Btn", Node("Panel/bg/FShare_Button", button));
-			Set("Win_InterFace_Share", Node("Panel/bg/FShare_Button/Win_InterFace_Share", text).GetComponent<Text>());
-		}
+		Set("Share_Btn", Node("Panel/bg/FShare_Button", button));
+		Set("Win_InterFace_Share", Node("Panel/bg/FShare_Button/Win_InterFace_Share", text).GetComponent<Text>());
 		Set("score", Node("Panel/bg/Score", text).GetComponent<Text>());
 		Set("Win_InterFace_Score", Node("Panel/bg/Win_InterFace_Score", text).GetComponent<Text>());
 		Set("best_score", Node("Panel/bg/BestScore", text).GetComponent<Text>());

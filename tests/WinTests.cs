@@ -270,6 +270,7 @@ public class WinTests
 	{
 		Scene(level, 1, china: china);
 		MonoBehaviour w = Open(W);
+		Host.Run(0.7f);
 		Press(w, "next");
 		Host.Run(0.3f);
 		Assert.Equal(new[] { scene }, UnityEngine.SceneManagement.SceneManager.LoadedScenes);

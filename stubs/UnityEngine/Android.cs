@@ -23,8 +23,16 @@ namespace UnityEngine
 			Record("new " + className, args);
 		}
 
-		static void Record(string head, object[] args) =>
+		/// <summary>Set by the host: the device's next call throws it (a missing plugin), once.</summary>
+		public static Exception Failure;
+
+		static void Record(string head, object[] args)
+		{
+			Exception e = Failure;
+			Failure = null;
+			if (e != null) throw e;
 			Calls.Add(args == null || args.Length == 0 ? head : head + " " + string.Join(", ", args.Select(a => a?.ToString() ?? "null")));
+		}
 
 		static T Make<T>(string id) => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(id, true) : default;
 

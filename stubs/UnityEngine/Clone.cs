@@ -114,17 +114,18 @@ namespace UnityEngine
 		static object Create(Type t) => t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
 			? Activator.CreateInstance(t, true) : RuntimeHelpers.GetUninitializedObject(t);
 
-		/// <summary>Like Unity's serializer, gives each null serialized field of a [Serializable] class type an instance.</summary>
+		/// <summary>Like Unity's serializer, gives each null serialized field of a [Serializable] class or List type an instance.</summary>
 		internal static void FillNulls(object obj, int depth)
 		{
 			if (depth > 7) return;
 			for (Type t = obj.GetType(); !Core(t); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(Fields))
 				{
-					if (Skip(f) || !(f.IsPublic || f.IsDefined(typeof(SerializeField))) || !Plain(f.FieldType) || f.GetValue(obj) != null) continue;
+					bool list = f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>);
+					if (Skip(f) || !(f.IsPublic || f.IsDefined(typeof(SerializeField))) || !(list || Plain(f.FieldType)) || f.GetValue(obj) != null) continue;
 					object v = Create(f.FieldType);
 					f.SetValue(obj, v);
-					FillNulls(v, depth + 1);
+					if (!list) FillNulls(v, depth + 1);
 				}
 		}
 	}

@@ -83,6 +83,7 @@ namespace UnityEngine
 			Debug.Logs.Clear();
 			Resources.Clear();
 			AndroidJavaObject.Calls.Clear();
+			AndroidJavaObject.Failure = null;
 			SceneManagement.SceneManager.LoadedScenes.Clear();
 			OnReset?.Invoke();
 		}
