@@ -42,20 +42,9 @@ static class Program
 		var root = new GameObject(typeof(T).Name);
 		foreach (string s in spec)
 		{
-			Transform t = root.transform;
-			foreach (string name in s.Split(':')[0].Split('/'))
-			{
-				Transform c = t.Find(name);
-				if (c == null)
-				{
-					c = new GameObject(name).transform;
-					c.SetParent(t, false);
-				}
-				t = c;
-			}
+			GameObject go = WinScene.Node(root, s.Split(':')[0]);
 			foreach (char code in s.Split(':')[1])
 			{
-				GameObject go = t.gameObject;
 				if (code == 'I') go.AddComponent<Image>();
 				if (code == 'T') go.AddComponent<Text>();
 				if (code == 'S') go.AddComponent<Shadow>();

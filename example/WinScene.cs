@@ -87,7 +87,8 @@ static class WinScene
 		return root;
 	}
 
-	static GameObject Node(GameObject parent, string path)
+	// The child at the '/' path under parent, made where missing.
+	public static GameObject Node(GameObject parent, string path)
 	{
 		Transform t = parent.transform;
 		foreach (string name in path.Split('/'))

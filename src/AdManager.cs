@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The ad service: each request is added to Requests.
+/// Stand-in for the ad service, which can't be had here: each request is added to Requests.
 /// </summary>
 public class AdManager
 {

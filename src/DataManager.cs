@@ -16,10 +16,10 @@ public class DataManager : Singleton<DataManager>
 	// Buttons ignore presses while bClick is false (BaseUIAnimation.ClickButton holds it for btnAnimationTime).
 	public static bool bClick = true;
 	public static float btnAnimationTime = 0.2f;
-	public static string GoogleAppLink = "https://play.google.com/store/apps/details?id=com.example.candy";
-	public static string GoogleAppIcon = "https://play.example/candy/icon.png";
+	public static string GoogleAppLink = "https://play.google.com/store/apps/details?id=com.example.game";
+	public static string GoogleAppIcon = "https://play.example/game/icon.png";
 	public static string IosAppLink = "https://apps.apple.com/app/id000000000";
-	public static string IosAppIcon = "https://apps.example/candy/icon.png";
+	public static string IosAppIcon = "https://apps.example/game/icon.png";
 
 	public bool b_isGoolge = true;
 	public bool bHaoPin;

@@ -78,21 +78,27 @@ static class PanelKit
 		foreach (var (field, path) in Binds(cls))
 		{
 			if (path == skip) continue;
-			Transform t = root.transform;
-			foreach (string name in path.Split('/'))
-			{
-				Transform c = t.Find(name);
-				if (c == null)
-				{
-					c = new GameObject(name).transform;
-					c.SetParent(t, false);
-				}
-				t = c;
-			}
-			Add(t.gameObject, FieldType(cls, field));
+			Add(Node(root, path), FieldType(cls, field));
 		}
 		Add(root, cls);
 		Resources.Put("UIPanel/" + type, root);
+	}
+
+	// The child at the '/' path under root, made where missing.
+	public static GameObject Node(GameObject root, string path)
+	{
+		Transform t = root.transform;
+		foreach (string name in path.Split('/'))
+		{
+			Transform c = t.Find(name);
+			if (c == null)
+			{
+				c = new GameObject(name).transform;
+				c.SetParent(t, false);
+			}
+			t = c;
+		}
+		return t.gameObject;
 	}
 
 	static void Add(GameObject go, Type c)

@@ -82,20 +82,10 @@ static class WinKit
 			Host.AsPrefab(root);
 		GameObject Node(string path, params Type[] comps)
 		{
-			Transform t = root.transform;
-			foreach (string name in path.Split('/'))
-			{
-				Transform c = t.Find(name);
-				if (c == null)
-				{
-					c = new GameObject(name).transform;
-					c.SetParent(t, false);
-				}
-				t = c;
-			}
+			GameObject go = PanelKit.Node(root, path);
 			foreach (Type c in comps)
-				t.gameObject.AddComponent(c);
-			return t.gameObject;
+				go.AddComponent(c);
+			return go;
 		}
 		Type[] text = { typeof(Text), typeof(Shadow) }, button = { typeof(Image), typeof(Button) };
 		MonoBehaviour s = (MonoBehaviour)root.AddComponent(cls);
