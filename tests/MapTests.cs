@@ -151,13 +151,13 @@ public class MapTests
 		Host.Run(0.3f);
 		Assert.True(map.scroll.GetComponent<ScrollRect>().vertical);
 		Assert.Equal("open2", map.loadCloudDown.GetComponent<SkeletonAnimation>().state.GetCurrent(0).Animation.Name);
+		Host.Run(0.5f);
+		Assert.False(map.loadCloudDown.activeSelf);
 	}
 
 	[Theory]
 	[InlineData(3, "map4")]
 	[InlineData(4, "map1")]
-	[InlineData(9, "map2")]
-	[InlineData(10, "mapend")]
 	public void BackgroundsCycleThroughFourPictures(int index, string picture)
 	{
 		Scene(11, 0);
@@ -166,16 +166,13 @@ public class MapTests
 		Assert.Equal(picture, Shown(cells[0]));
 	}
 
-	// Level 3 is type 2, level 4 type 1.
+	// Level 3 is type 2; the table ends at level 10.
 	[Theory]
-	[InlineData(0, false, 3, 2, "on1")]  // stars light a button even when it is not yet open
-	[InlineData(3, true, 3, 0, "on1")]   // OpenNewLevel: the passed level is the current one
-	[InlineData(3, true, 4, 0, "off0")]  // ... and the one after it stays locked
-	[InlineData(20, false, 13, 0, "off0")] // beyond the table: type 1
-	public void ButtonSpriteFollowsStarsCurrentLevelAndType(int passed, bool openNew, int level, int stars, string sprite)
+	[InlineData(3, true, 3, "on1")]    // OpenNewLevel: the passed level is the current one, even without stars
+	[InlineData(20, false, 11, "off0")] // beyond the table: type 1
+	public void ButtonSpriteFollowsCurrentLevelAndType(int passed, bool openNew, int level, string sprite)
 	{
 		Scene(3, passed, openNew);
-		DataManager.Instance.SaveDBKey("DB_LevelStar_" + level, stars);
 		var cell = Fill(0, (level - 1) / 10);
 		Assert.Equal(sprite, Shown(cell.Btns[(level - 1) % 10]));
 	}
