@@ -150,6 +150,7 @@ public class SmallComponentTests
 		Input.PressMouse(0);
 		Host.Frame(0.01f);
 		Assert.True(sign.OkNumber.activeSelf);
+		Assert.InRange(sign.OkNumber.transform.localScale.x, 0f, 0.2f);
 		var pop = new List<float>();
 		for (int i = 0; i < 25; i++) { Host.Frame(0.02f); pop.Add(sign.OkNumber.transform.localScale.x); }
 		int peak = pop.IndexOf(pop.Max());
@@ -159,41 +160,36 @@ public class SmallComponentTests
 		Assert.Equal(3, sign.Panel_btn1.transform.childCount);
 
 		var mark = new List<float>();
-		for (int i = 0; i < 50; i++) { Host.Frame(0.02f); if (right2.activeSelf) mark.Add(right2.transform.localScale.x); }
+		float gone = 0;
+		for (int i = 0; i < 50; i++)
+		{
+			Host.Frame(0.02f);
+			if (right2.activeSelf) mark.Add(right2.transform.localScale.x);
+			if (gone == 0 && sign.Panel_btn1.transform.childCount == 2) gone = Time.time;
+		}
+		Assert.InRange(gone, 1.4f, 1.45f);
 		Assert.InRange(mark.First(), 1.3f, 1.5f);
 		Assert.Equal(1f, mark.Last(), 3);
 		Assert.False(right1.activeSelf);
-		Assert.Equal(2, sign.Panel_btn1.transform.childCount);
-	}
-
-	[Fact]
-	public void ScreenPeopleMovesUpOnANineBySixteenScreen()
-	{
-		Host.Reset();
-		Screen.width = 720;
-		Screen.height = 1280;
-		var go = Go("people");
-		go.transform.localPosition = new Vector3(1, 2, 0);
-		go.AddComponent<ScreenPeople>();
-		Host.Frame(0.01f);
-		Assert.Equal(new Vector3(1, 2.2f, 0), go.transform.localPosition);
 	}
 
 	[Theory]
+	[InlineData(720, 1280, true)]
 	[InlineData(560, 1000, true)]
 	[InlineData(570, 1000, true)]
 	[InlineData(559, 1000, false)]
 	[InlineData(571, 1000, false)]
 	[InlineData(768, 1024, false)]
-	public void ScreenPeopleRatioBounds(int w, int h, bool moved)
+	public void ScreenPeopleMovesUpOnlyOnANineBySixteenScreen(int w, int h, bool moved)
 	{
 		Host.Reset();
 		Screen.width = w;
 		Screen.height = h;
 		var go = Go("people");
+		go.transform.localPosition = new Vector3(1, 2, 0);
 		go.AddComponent<ScreenPeople>();
 		Host.Frame(0.01f);
-		Assert.Equal(moved ? 0.2f : 0f, go.transform.localPosition.y, 4);
+		Assert.Equal(new Vector3(1, moved ? 2.2f : 2f, 0), go.transform.localPosition);
 	}
 
 	[Fact]
@@ -221,19 +217,19 @@ public class SmallComponentTests
 	{
 		Host.Reset();
 		GamePush.GPUSH = false;
-		var red = new Color32(255, 0, 0, 255);
-		CandyLocalNotification.SendNotification(5000, "T", "M", red, bigIcon: "big");
-		CandyLocalNotification.SendRepeatingNotification(3, 1000, 86400000, "T", "M", red, vibrate: false);
+		var colour = new Color32(0x11, 0x22, 0x33, 0x44);
+		CandyLocalNotification.SendNotification(5000, "T", "M", colour, bigIcon: "big", executeMode: CandyLocalNotification.NotificationExecuteMode.Exact);
+		CandyLocalNotification.SendRepeatingNotification(3, 1000, 86400000, "T", "M", colour, vibrate: false);
 		CandyLocalNotification.CancelNotification(3);
 		Assert.Equal(new[] {
-			Plugin + "SendNotification 1, 5000, T, M, -65536, True, True, True, big, 0",
-			Plugin + "SendRepeatingNotification 3, M, T, -65536, 1000, 86400000, True, False, True, , 2",
+			Plugin + "SendNotification 1, 5000, T, M, 1141973555, True, True, True, big, 1",
+			Plugin + "SendRepeatingNotification 3, M, T, 1141973555, 1000, 86400000, True, False, True, , 2",
 			Plugin + "CancelNotification 3" }, AndroidJavaObject.Calls.Where(c => c.Contains(".CallStatic ")));
 
 		AndroidJavaObject.Calls.Clear();
 		Application.platform = RuntimePlatform.WindowsPlayer;
-		CandyLocalNotification.SendNotification(5000, "T", "M", red);
-		CandyLocalNotification.SendRepeatingNotification(3, 1000, 1000, "T", "M", red);
+		CandyLocalNotification.SendNotification(5000, "T", "M", colour);
+		CandyLocalNotification.SendRepeatingNotification(3, 1000, 1000, "T", "M", colour);
 		CandyLocalNotification.CancelNotification(3);
 		Assert.Empty(AndroidJavaObject.Calls);
 		Assert.Equal(3, Debug.Logs.Count(l => l.StartsWith("[Log] Attempted to") && l.Contains("not supported")));
@@ -243,9 +239,15 @@ public class SmallComponentTests
 	public void APluginErrorIsLoggedAsAWarning()
 	{
 		Host.Reset();
-		AndroidJavaObject.Failure = new System.Exception("no plugin");
-		CandyLocalNotification.SendNotification(5000, "T", "M", new Color32());
-		Assert.Contains(Debug.Logs, l => l.StartsWith("[Warning] ") && l.Contains("no plugin"));
+		foreach (System.Action send in new System.Action[] {
+			() => CandyLocalNotification.SendNotification(5000, "T", "M", new Color32()),
+			() => CandyLocalNotification.SendRepeatingNotification(3, 1000, 1000, "T", "M", new Color32()),
+			() => CandyLocalNotification.CancelNotification(3) })
+		{
+			AndroidJavaObject.Failure = new System.Exception("no plugin");
+			send();
+		}
+		Assert.Equal(3, Debug.Logs.Count(l => l.StartsWith("[Warning] ") && l.Contains("no plugin")));
 	}
 
 	[Fact]
