@@ -44,10 +44,13 @@ static class PanelKit
 		Regex.Matches(s, @"detail\.(\w+)\s*=\s*(?:[\w.]*\.)?transform\.Find\s*\(\s*""([^""]*)""\s*\)\s*\.gameObject\.GetComponent")
 		.Select(m => (m.Groups[1].Value, m.Groups[2].Value))).ToList();
 
-	// (button field, handler) of every button wired through BtnAnimationBase.
-	public static List<(string field, string handler)> Wires(Type t) => Chain(t).SelectMany(s =>
+	// (button field, handler, BtnType) of every button wired through BtnAnimationBase.
+	public static List<(string field, string handler, string type)> Wires(Type t) => Chain(t).SelectMany(s =>
 		Regex.Matches(s, @"(\w+)\s*=\s*\(?detail\.(\w+)\)?\.gameObject\.AddComponent<BtnAnimationBase>")
-		.Select(m => (m.Groups[2].Value, Regex.Match(s, @"\b" + m.Groups[1].Value + @"\.SetAction\s*\(\s*(?:this\.)?(\w+)").Groups[1].Value))).ToList();
+		.Select(m => (m.Groups[2].Value, Arg(s, m.Groups[1].Value + @"\.SetAction\s*\(\s*(?:this\.)?"),
+			Arg(s, m.Groups[1].Value + @"\.SetType\s*\(\s*(?:global::)?BtnType\.")))).ToList();
+
+	static string Arg(string s, string call) => Regex.Match(s, @"\b" + call + @"(\w+)").Groups[1].Value;
 
 	// True when the handler, as the class t runs it, calls UI.Instance.ClosePanel (itself or through base).
 	public static bool Closes(Type t, string handler)

@@ -39,11 +39,12 @@ public class PanelTests
 				Field<object>(panel, g.Key));
 
 		var wires = PanelKit.Wires(cls);
-		foreach (var (field, handler) in wires)
+		foreach (var (field, handler, btnType) in wires)
 		{
-			Action action = Field<Button>(panel, field).GetComponent<BtnAnimationBase>().action;
-			Assert.Equal(handler, action.Method.Name);
-			Assert.Same(panel, action.Target);
+			BtnAnimationBase anim = Field<Button>(panel, field).GetComponent<BtnAnimationBase>();
+			Assert.Equal(handler, anim.action.Method.Name);
+			Assert.Same(panel, anim.action.Target);
+			Assert.Equal(btnType, anim.type.ToString());
 		}
 		// WinPanel's and WinChinaPanel's InitUI read their scene's fields (the win screens' part); every other panel starts cleanly.
 		if (type != UIPanelType.Win && type != UIPanelType.WinChina)
@@ -72,12 +73,17 @@ public class PanelTests
 		BasePanel play7 = ui.panels.Peek();
 		Assert.Same(play7, play7Panel.panel);
 
-		Field<Button>(play7, "sdsdButton_Button").onClick.Invoke();
+		Button sdsd = Field<Button>(play7, "sdsdButton_Button");
+		sdsd.onClick.Invoke();
 		Host.Frame(0.02f);
 		BasePanel lives = ui.panels.Peek();
 		Assert.IsType<BuyLivesPanelBase>(lives);
 		Assert.Equal(2, ui.panels.Count);
 		Assert.NotNull(Field<Text>(lives, "remark_Text"));
+		// Its BtnType NONE plays the press: the button shrinks, then springs back.
+		Assert.True(sdsd.transform.localScale.x < 1f);
+		Host.Run(0.2f);
+		Assert.Equal(1f, sdsd.transform.localScale.x, 3);
 	}
 
 	[Fact]

@@ -33,12 +33,6 @@ namespace DG.Tweening
 			if (t >= 1f) { completed = true; onComplete?.Invoke(); }
 		}
 
-		public void Kill(bool complete = false)
-		{
-			if (complete && !killed) Goto(Full);
-			killed = true;
-		}
-
 		static float Eval(Ease e, float t)
 		{
 			const float s = 1.70158f, h = MathF.PI / 2f;

@@ -6,14 +6,11 @@ using System.Collections.Generic;
 namespace Facebook.Unity
 {
 	public delegate void FacebookDelegate<T>(T result) where T : IResult;
-	public delegate void InitDelegate();
-	public delegate void HideUnityDelegate(bool isUnityShown);
 
 	public interface IResult
 	{
 		string Error { get; }
 		bool Cancelled { get; }
-		string RawResult { get; }
 	}
 
 	public interface IShareResult : IResult
@@ -25,7 +22,6 @@ namespace Facebook.Unity
 	{
 		public string Error { get; set; }
 		public bool Cancelled { get; set; }
-		public string RawResult { get; set; }
 		public string PostId { get; set; }
 	}
 
@@ -53,8 +49,6 @@ namespace Facebook.Unity
 		/// <summary>Each logged app event: "name" or "name valueToSum", then " key=value" per parameter.</summary>
 		public static readonly List<string> AppEvents = new List<string>();
 
-		public static bool IsInitialized { get; private set; }
-
 		static FB()
 		{
 			UnityEngine.Host.OnReset += () =>
@@ -62,18 +56,7 @@ namespace Facebook.Unity
 				NextShareResult = new ShareResult { Cancelled = true };
 				Shares.Clear();
 				AppEvents.Clear();
-				IsInitialized = false;
 			};
-		}
-
-		public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
-		{
-			IsInitialized = true;
-			onInitComplete?.Invoke();
-		}
-
-		public static void ActivateApp()
-		{
 		}
 
 		public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null)

@@ -13,8 +13,7 @@ namespace Spine
 	public class Event
 	{
 		public EventData Data { get; }
-		public float Time { get; }
-		public Event(EventData data, float time) { Data = data; Time = time; }
+		public Event(EventData data) { Data = data; }
 	}
 
 	public class Animation
@@ -76,7 +75,7 @@ namespace Spine
 					while (e.nextEvent < evs.Count && evs[e.nextEvent].time <= Math.Min(e.TrackTime + Eps, length) && GetCurrent(e.TrackIndex) == e)
 					{
 						var ev = evs[e.nextEvent++];
-						Event?.Invoke(this, e.TrackIndex, new Spine.Event(new EventData(ev.name), ev.time));
+						Event?.Invoke(this, e.TrackIndex, new Spine.Event(new EventData(ev.name)));
 					}
 					if (e.TrackTime < length - Eps || GetCurrent(e.TrackIndex) != e) break;
 					if (!e.Loop)

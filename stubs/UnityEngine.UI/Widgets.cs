@@ -22,16 +22,13 @@ namespace UnityEngine.UI
 	public class ScrollRect : MonoBehaviour
 	{
 		public bool vertical = true;
-		public bool horizontal = true;
 	}
 
 	public class Scrollbar : MonoBehaviour
 	{
-		public float value;
 	}
 
 	public class InputField : MonoBehaviour
 	{
-		public string text = "";
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's asset types (UnityEngine.Texture, Texture2D, Sprite, TextAsset, Material, AudioClip, AssetBundle) and Resources.
+// Stand-in for Unity's asset types (UnityEngine.Texture, Texture2D, Sprite, TextAsset, Material, AssetBundle) and Resources.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,12 +22,10 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
-		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f) =>
-			new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture?.name };
+			new Sprite { rect = rect, name = texture?.name };
 	}
 
 	public class TextAsset : Object
@@ -52,11 +50,6 @@ namespace UnityEngine
 			mainTexture = source.mainTexture;
 			name = source.name;
 		}
-	}
-
-	public class AudioClip : Object
-	{
-		public float length;
 	}
 
 	/// <summary>Only a field type in src/ (MapCell loads its pictures through Resources).</summary>

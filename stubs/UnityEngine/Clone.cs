@@ -62,7 +62,8 @@ namespace UnityEngine
 
 		static bool Core(Type t) => t == null || t == typeof(object) || t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour);
 
-		static bool Skip(FieldInfo f) => f.IsNotSerialized || f.IsInitOnly;
+		// Unity serializes public and [SerializeField] fields only.
+		static bool Skip(FieldInfo f) => f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField)));
 
 		/// <summary>Copies the fields along the BaseType chain (stopping at the engine's base types).</summary>
 		static void CopyFields(object from, object to, Dictionary<object, object> map)
@@ -122,7 +123,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(Fields))
 				{
 					bool list = f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>);
-					if (Skip(f) || !(f.IsPublic || f.IsDefined(typeof(SerializeField))) || !(list || Plain(f.FieldType)) || f.GetValue(obj) != null) continue;
+					if (Skip(f) || !(list || Plain(f.FieldType)) || f.GetValue(obj) != null) continue;
 					object v = Create(f.FieldType);
 					f.SetValue(obj, v);
 					if (!list) FillNulls(v, depth + 1);

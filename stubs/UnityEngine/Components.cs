@@ -1,11 +1,11 @@
-// Stand-in for Unity's built-in components src/ touches (UnityEngine.Canvas, Camera, Renderer, ParticleSystemRenderer, AudioSource): plain state.
+// Stand-in for Unity's built-in components src/ touches (UnityEngine.Canvas, Camera, Renderer, ParticleSystemRenderer): plain state.
 using System;
 
 namespace UnityEngine
 {
 	public enum RenderMode
 	{
-		ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace
+		ScreenSpaceCamera
 	}
 
 	public class Canvas : Behaviour
@@ -13,7 +13,6 @@ namespace UnityEngine
 		public RenderMode renderMode;
 		public Camera worldCamera;
 		public int sortingOrder;
-		public bool overrideSorting;
 	}
 
 	public class Camera : Behaviour
@@ -48,20 +47,5 @@ namespace UnityEngine
 
 	public class ParticleSystemRenderer : Renderer
 	{
-	}
-
-	/// <summary>Plays nothing: records the clip and whether it is playing.</summary>
-	public class AudioSource : Behaviour
-	{
-		public AudioClip clip;
-		public float volume = 1f;
-		public bool loop, mute;
-		public bool isPlaying { get; private set; }
-
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
-		public void PlayOneShot(AudioClip clip)
-		{
-		}
 	}
 }

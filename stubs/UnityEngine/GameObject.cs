@@ -1,6 +1,5 @@
 // Stand-in for Unity's UnityEngine.GameObject and Transform: a named tree of objects holding components.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -78,7 +77,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Position in the tree. position = parent's position + localPosition (scale and rotation are ignored).</summary>
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal readonly List<Transform> kids = new List<Transform>();
 
@@ -103,8 +102,6 @@ namespace UnityEngine
 
 		/// <summary>A snapshot of the children, in order.</summary>
 		public IReadOnlyList<Transform> children => kids.ToArray();
-
-		public IEnumerator GetEnumerator() => kids.ToArray().GetEnumerator();
 
 		public void SetParent(Transform p, bool worldPositionStays = true)
 		{

@@ -236,7 +236,6 @@ namespace UnityEngine
 		internal static readonly HashSet<int> down = new HashSet<int>();
 
 		public static void PressMouse(int button) => down.Add(button);
-		public static void SetMouseButtonDown(int button) => down.Add(button);
 		public static bool GetMouseButtonDown(int button) => down.Contains(button);
 	}
 
@@ -255,7 +254,7 @@ namespace UnityEngine
 
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16
+		WindowsPlayer = 2, Android = 11
 	}
 
 	/// <summary>Every message goes to Logs, prefixed "[Log] ", "[Warning] " or "[Error] ".</summary>
@@ -267,9 +266,6 @@ namespace UnityEngine
 		public static void LogWarning(object message) => Logs.Add("[Warning] " + message);
 		public static void LogError(object message) => Logs.Add("[Error] " + message);
 		public static void LogException(Exception exception) => LogError(exception);
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
-		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
-		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
 	}
 
 	/// <summary>Saved values, in memory for the run (cleared by Host.Reset).</summary>
@@ -278,16 +274,9 @@ namespace UnityEngine
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
 		public static int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
-		public static float GetFloat(string key, float defaultValue = 0f) => values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
 		public static void SetInt(string key, int value) => values[key] = value;
-		public static void SetFloat(string key, float value) => values[key] = value;
 		public static void SetString(string key, string value) => values[key] = value;
-		public static bool HasKey(string key) => values.ContainsKey(key);
-		public static void DeleteKey(string key) => values.Remove(key);
 		public static void DeleteAll() => values.Clear();
-		public static void Save()
-		{
-		}
 	}
 }

@@ -31,7 +31,6 @@ namespace UnityEngine
 		/// <summary>Destroys at once, or after t seconds of host time.</summary>
 		public static void Destroy(Object obj, float t = 0f) => Host.Destroy(obj, t);
 		public static void DestroyObject(Object obj, float t = 0f) => Host.Destroy(obj, t);
-		public static void DestroyImmediate(Object obj) => Host.Destroy(obj, 0f);
 	}
 
 	public class Component : Object
@@ -59,13 +58,6 @@ namespace UnityEngine
 
 		/// <summary>Runs the routine to its first yield at once; the host loop resumes it. Null on an inactive object.</summary>
 		public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null) routine.done = true;
-		}
-
-		public void StopAllCoroutines() => Host.StopCoroutines(c => c.owner == this);
 	}
 
 	public class YieldInstruction
