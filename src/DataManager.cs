@@ -48,11 +48,6 @@ public class DataManager : Singleton<DataManager>
 		return PlayerPrefs.GetInt(key, def);
 	}
 
-	public string GetDBKey(string key, string def)
-	{
-		return PlayerPrefs.GetString(key, def);
-	}
-
 	public void SaveDBKey(string key, int value)
 	{
 		PlayerPrefs.SetInt(key, value);

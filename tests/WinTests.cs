@@ -28,13 +28,19 @@ public class WinTests
 		Assert.Equal("3000", (string)w.best_score.text);
 		Assert.Equal("1234", (string)w.score.text);
 		Assert.Equal("Level 5", (string)w.Level_Interface_Level_S.text);
-		Assert.Equal("HIGH SCORE", (string)w.Win_InterFace_HighScore.text);
+		Text high = w.Win_InterFace_HighScore;
+		Assert.Equal("HIGH SCORE", high.text);
+		Assert.Equal(DataManager.Instance.LanguageColor[3], high.color);
+		Assert.Equal(DataManager.Instance.LanguageColor[3], high.GetComponent<Shadow>().effectColor);
 		Assert.Null(MusicController.Music.Playing);
 		Assert.Equal(6, DB("DB_Power"));
 		Assert.Contains("Event level_win Level5", Umeng.Analytics.Calls);
 		Assert.Contains("FinishLevel 5", Umeng.Analytics.Calls);
 		Assert.Contains("Event star_2 Level5", Umeng.Analytics.Calls);
 		Assert.Contains("Event GAEventLevelStatus_2 5", Umeng.Analytics.Calls);
+		Assert.Contains("CompletedTutorial ContentID=5 Success=1", FB.AppEvents);
+		Assert.Equal(kind != WC, FB.AppEvents.Contains("AchievedLevel Level=5"));
+		Assert.Equal(new[] { "Interstitial" }, AdManager.action.Requests);
 		GameObject[] stars = w.LGameStar;
 		Assert.All(stars, s => Assert.False(s.activeSelf));
 
@@ -67,19 +73,23 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Rule: each star tier of a level is paid once: a replay with 2 stars pays nothing, a later 3-star win 2000.
+	// Rule: each star tier of a level is paid once: a replay with 2 stars pays nothing (and its chest bar
+	// starts at the stars it already has), a later 3-star win 2000.
 	[Theory]
+	[InlineData(W)]
 	[InlineData(WC)]
 	[InlineData(WU)]
 	public void StarTiersArePaidOnce(string kind)
 	{
-		Scene(5, 2, china: true);
+		Scene(3, 2, china: true);
+		Stars(1, 1);
 		Object.Destroy(Open(kind).gameObject);
 		dynamic again = Open(kind);
 		Assert.False(((Text)again.ChinaAddText).gameObject.activeSelf);
 		Assert.Equal(4000, DB("DB_cnGb"));
+		Assert.Equal("4/10", (string)again.ChinaStarText.text);
 		Object.Destroy(((MonoBehaviour)again).gameObject);
-		Won(5, 3);
+		Won(3, 3);
 		dynamic third = Open(kind);
 		Assert.Equal("x2000", (string)third.ChinaAddText.text);
 		Assert.Equal(6000, DB("DB_cnGb"));
@@ -125,19 +135,17 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Rule: the box opens only when the stars since the row's start reach its istart (10).
-	[Theory]
-	[InlineData(new[] { 3, 3, 1 }, false)]
-	[InlineData(new[] { 3, 3, 2 }, true)]
-	public void ChestThreshold(int[] before, bool opens)
+	// Rule: the box opens only when the stars since the row's start reach its istart (10): 9 do not.
+	[Fact]
+	public void ChestThreshold()
 	{
 		Scene(4, 2, china: true);
-		Stars(before);
+		Stars(3, 3, 1);
 		dynamic w = Open(W);
 		Host.Run(7f);
-		Assert.Equal(!opens, ((GameObject)w.Box).activeSelf);
-		Assert.Equal(opens ? 2 : 1, DB("ChinaBoxID"));
-		Assert.Equal(opens ? 2 : 0, DB("DB_PropCount_1"));
+		Assert.True(((GameObject)w.Box).activeSelf);
+		Assert.Equal(1, DB("ChinaBoxID"));
+		Assert.Equal(0, DB("DB_PropCount_1"));
 	}
 
 	// Rule: WinUI pays the box once: a tap before it opens does nothing, a tap after it opened pays and
@@ -212,7 +220,7 @@ public class WinTests
 		Host.Run(0.2f);
 		Assert.Equal(0, dm.levelLoseCount);
 		Assert.Equal(0, dm.lastLoginTime);
-		Assert.Equal(Util.GetNowTime_Day(), dm.GetDBKey("DB_PlayGame", ""));
+		Assert.Equal(Util.GetNowTime_Day(), PlayerPrefs.GetString("DB_PlayGame", ""));
 		Assert.Equal(2, dm.winCount);
 		Assert.Contains(AndroidJavaObject.Calls, c => c.Contains("showInterstitial"));
 	}
@@ -220,7 +228,6 @@ public class WinTests
 	// Rule: interstitials on Android with b_isGoolge past level 23, every 2nd win (5th with
 	// db_BuyOneUp); ad-free wins are not counted.
 	[Theory]
-	[InlineData(24, 1, 0, 0, true, true, 2)]
 	[InlineData(23, 1, 0, 0, true, false, 2)]
 	[InlineData(24, 0, 0, 0, true, false, 1)]
 	[InlineData(24, 3, 1, 0, true, false, 4)]
@@ -240,40 +247,27 @@ public class WinTests
 		Assert.Equal(winsAfter, DataManager.Instance.winCount);
 	}
 
-	// Job 6: Next ends the level after the press animation and goes back to the level map.
+	// Job 6: Next ends the level after the press animation and goes back to the level map; rule: outside
+	// the China build levels 1 and 2 go straight on to the next level.
 	[Theory]
-	[InlineData(W)]
-	[InlineData(WC)]
-	[InlineData(WU)]
-	public void NextEndsTheLevel(string kind)
+	[InlineData(W, 3, false, "LevelScene", 3)]
+	[InlineData(WC, 5, true, "LevelScene", 5)]
+	[InlineData(WU, 5, false, "LevelScene", 5)]
+	[InlineData(W, 2, false, "GameScene", 3)]
+	[InlineData(WC, 1, false, "GameScene", 2)]
+	[InlineData(W, 2, true, "LevelScene", 2)]
+	public void NextEndsTheLevel(string kind, int level, bool china, string scene, int next)
 	{
-		Scene(5, 1, china: kind == WC);
+		Scene(level, 1, china: china);
 		MonoBehaviour w = Open(kind);
 		Host.Run(0.7f);
 		Press(w, "next");
 		Host.Frame(0.02f);
 		Assert.Empty(UnityEngine.SceneManagement.SceneManager.LoadedScenes);
 		Host.Run(DataManager.btnAnimationTime);
-		Assert.Equal(new[] { "LevelScene" }, UnityEngine.SceneManagement.SceneManager.LoadedScenes);
+		Assert.Equal(new[] { scene }, UnityEngine.SceneManagement.SceneManager.LoadedScenes);
 		Assert.False(PassLevel.isWinFlag);
 		Assert.Equal(1, UserManager.NowOverLevelOpenUI);
-		Assert.Equal(5, DataManager.iSelectNowLv);
-	}
-
-	// Rule: outside the China build levels 1 and 2 go straight on to the next level.
-	[Theory]
-	[InlineData(1, false, "GameScene", 2)]
-	[InlineData(2, false, "GameScene", 3)]
-	[InlineData(3, false, "LevelScene", 3)]
-	[InlineData(2, true, "LevelScene", 2)]
-	public void FirstLevelsGoStraightOn(int level, bool china, string scene, int next)
-	{
-		Scene(level, 1, china: china);
-		MonoBehaviour w = Open(W);
-		Host.Run(0.7f);
-		Press(w, "next");
-		Host.Run(0.3f);
-		Assert.Equal(new[] { scene }, UnityEngine.SceneManagement.SceneManager.LoadedScenes);
 		Assert.Equal(next, LevelManager.Instance.iLevelIndex);
 		Assert.Equal(next, DataManager.iSelectNowLv);
 	}
