@@ -97,7 +97,7 @@ public class BoardTests
 	public void GribInit_BuildsEachLayerWherePieceIsGiven()
 	{
 		Host.Reset();
-		Board("1 0 1/1 1 1", transfer: "N#0 B#1 N/N N N", barrier: "N W#2 N/N N N", ice: "X#0 I#0 I#1/X#0 X#0 X#0");
+		Board("1 0 1/1 1 1", transfer: "N#0 B#1 N/N N N", barrier: "N#1 W#2 N/N N N", ice: "X#0 I#0 I#1/X#0 X#0 X#0");
 		GribSpawner g = GribSpawner.spawn;
 
 		Assert.Null(g.CellObjArray[0, 1]);
@@ -117,29 +117,6 @@ public class BoardTests
 		Assert.Single(g.IceParent.transform.children);
 	}
 
-	[Theory]
-	[InlineData("sub", "1", true)]
-	[InlineData("sub", "0", false)]
-	[InlineData("transfer", "B#0", true)]
-	[InlineData("transfer", "B", true)]
-	[InlineData("transfer", "N#3", false)]
-	[InlineData("transfer", "N", false)]
-	[InlineData("barrier", "W#0", true)]
-	[InlineData("barrier", "N#1", false)]
-	[InlineData("ice", "I#0", true)]
-	[InlineData("ice", "I#1", false)]
-	[InlineData("ice", "X#0", false)]
-	public void GribInit_LayerValueMakesPiece(string layer, string value, bool made)
-	{
-		Host.Reset();
-		Board(layer == "sub" ? value : "1", transfer: layer == "transfer" ? value : null,
-			barrier: layer == "barrier" ? value : null, ice: layer == "ice" ? value : null);
-		GribSpawner g = GribSpawner.spawn;
-		Component piece = layer == "sub" ? g.CellObjArray[0, 0] : layer == "transfer" ? g.BeltArray[0, 0]
-			: layer == "barrier" ? g.BarrierArray[0, 0] : g.IceArray[0, 0];
-		Assert.Equal(made, piece != null);
-	}
-
 	[Fact]
 	public void CornerInit_LoneCellGetsFourOuterCorners()
 	{
@@ -156,6 +133,7 @@ public class BoardTests
 	[Theory]
 	[InlineData("1 0/1 1", "0,0 Interior Right A|0,0 Line Left B|0,0 OutSide Bot A|0,0 OutSide Right A|1,0 Line Left A|1,0 Line Top B|1,0 OutSide Left A|1,1 Line Top A|1,1 OutSide Right A|1,1 OutSide Top A")]
 	[InlineData("0 1 0/1 1 1/0 1 0", "0,1 Interior Bot A|0,1 Interior Right A|0,1 OutSide Bot A|0,1 OutSide Right A|1,0 OutSide Bot A|1,0 OutSide Left A|1,2 OutSide Right A|1,2 OutSide Top A|2,1 Interior Left A|2,1 Interior Top A|2,1 OutSide Left A|2,1 OutSide Top A")]
+	[InlineData("0 1 1/1 0 1/0 1 0", "0,1 Interior Bot A|0,1 Line Bot B|0,1 OutSide Bot A|0,2 Line Bot A|0,2 Line Right B|0,2 OutSide Right A|1,0 Interior Right A|1,0 Interior Top A|1,0 OutSide Bot A|1,0 OutSide Left A|1,2 Interior Bot A|1,2 Interior Left A|1,2 Line Right A|1,2 OutSide Top A|2,1 Interior Left A|2,1 Interior Top A|2,1 OutSide Left A|2,1 OutSide Top A")]
 	public void CornerInit_IrregularBoard(string sub, string corners)
 	{
 		Host.Reset();
@@ -217,6 +195,7 @@ public class BoardTests
 		Assert.Null(t.TopObjArray[0, 0]);
 		Assert.Equal((1, 0, "T"), (t.TopObjArray[1, 0].row, t.TopObjArray[1, 0].col, t.TopObjArray[1, 0].top.Key));
 		Assert.False(t.TopObjArray[1, 0].tiaosao.activeSelf);
+		Assert.Same(t.TopParent.transform, t.TopObjArray[1, 0].transform.parent);
 	}
 
 	[Theory]
@@ -261,29 +240,36 @@ public class BoardTests
 		Assert.All(jumps, j => Assert.False(j));
 	}
 
-	// Flea at (0,0) of a 1x2 board: its one neighbour (0,1) is taken only when it holds a plain
-	// candy (type 6 or less) with no skill and no top; the flea leaves either way.
+	// Flea in the middle of 3x3 candies. Turning from neighbour d: a plain candy of type 6 (or no
+	// candy), type 7, a skill, a top: only the first is taken, by one jump though num is 4; the
+	// flea leaves either way.
 	[Theory]
-	[InlineData(6, SkillType.None, false, true, true)]
-	[InlineData(7, SkillType.None, false, true, false)]
-	[InlineData(1, (SkillType)1, false, true, false)]
-	[InlineData(1, SkillType.None, true, true, false)]
-	[InlineData(1, SkillType.None, false, false, false)]
-	public void AddFlea_WhichNeighbourTaken(int type, SkillType skill, bool hasTop, bool hasCandy, bool taken)
+	[InlineData(0, true)]
+	[InlineData(1, true)]
+	[InlineData(2, true)]
+	[InlineData(3, true)]
+	[InlineData(1, false)]
+	public void AddFlea_WhichNeighbourTaken(int d, bool hasCandy)
 	{
 		Host.Reset();
-		Board("1 1", top: "1 " + (hasTop ? "2" : "0"));
+		Board("1 1 1/1 1 1/1 1 1", top: "0 0 0/0 1 0/0 0 0");
 		TopSpawner t = TopSpawner.spawn;
 		t.TopInit();
-		CandySpawner.spawn.CandyObjArray = new CandyObj[1, 2];
-		Candy(0, 0);
-		if (hasCandy) Candy(0, 1, type, skill);
-		GameObject src = t.TopObjArray[0, 0].gameObject;
+		Candies();
+		(int r, int c)[] ring = { (0, 1), (1, 2), (2, 1), (1, 0) };
+		(int r, int c)[] n = ring.Skip(d).Concat(ring.Take(d)).ToArray();
+		Candy(n[0].r, n[0].c, 6);
+		if (!hasCandy) CandySpawner.spawn.CandyObjArray[n[0].r, n[0].c] = null;
+		Candy(n[1].r, n[1].c, 7);
+		Candy(n[2].r, n[2].c, 1, (SkillType)1);
+		t.NewTop(n[3].r, n[3].c, "L");
+		GameObject src = t.TopObjArray[1, 1].gameObject;
 
-		t.AddFlea(0, 0, 4, src);
+		t.AddFlea(1, 1, 4, src);
 		Host.Run(1f);
-		Assert.Equal(taken, t.TopObjArray[0, 1] != null && t.TopObjArray[0, 1].top.Key == "T");
-		Assert.Null(t.TopObjArray[0, 0]);
+		Assert.Equal(new[] { hasCandy ? "T" : null, null, null, "L" }, n.Select(p => t.TopObjArray[p.r, p.c]?.top.Key));
+		Assert.Equal(hasCandy ? 1 : 0, SoundController.Sound.Played.Count);
+		Assert.Null(t.TopObjArray[1, 1]);
 		Assert.False(src);
 	}
 
