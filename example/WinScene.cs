@@ -51,7 +51,7 @@ static class WinScene
 		Console.WriteLine("   stars shown: " + w.LGameStar.Count(s => s.activeSelf) + " | sounds: " + string.Join(" ", SoundController.Sound.Played));
 		Console.WriteLine("   Next shown: " + w.Next_Btn.activeSelf + " | coins: " + (w.ChinaAddText.gameObject.activeSelf ? w.ChinaAddText.text : "-")
 			+ " (total " + DataManager.Instance.GetDBKey("DB_cnGb", 0) + ") | chest bar: " + w.ChinaStarText.text
-			+ " | chest opened: " + !w.Box.activeSelf + ", props: " + string.Join(" ", BaseUIAnimation.action.transform.children.Select(t => t.name + " " + t.GetComponent<Text>().text)));
+			+ " | chest opened: " + !w.Box.activeSelf + ", props: " + string.Join(" ", Enumerable.Range(0, BaseUIAnimation.action.transform.childCount).Select(BaseUIAnimation.action.transform.GetChild).Select(t => t.name + " " + t.GetComponent<Text>().text)));
 	}
 
 	// WinPanel's prefab: Panel/bg with the title, stars, buttons, scores, centre image, light anchor and the

@@ -17,7 +17,7 @@ public class BaseUIAnimation : MonoBehaviour
 		action = this;
 	}
 
-	// The press animation; buttons ignore presses (DataManager.bClick) while it plays.
+	// The press animation; WinUI's handlers ignore presses (DataManager.bClick) while it plays.
 	public void ClickButton(GameObject btn)
 	{
 		DataManager.bClick = false;

@@ -13,7 +13,7 @@ public class DataManager : Singleton<DataManager>
 	public static int iLevelMax = 100;
 	public static bool isLocalDataLeve;
 	public static string Language = "English";
-	// Buttons ignore presses while bClick is false (BaseUIAnimation.ClickButton holds it for btnAnimationTime).
+	// WinUI's button handlers ignore presses while bClick is false (BaseUIAnimation.ClickButton holds it for btnAnimationTime).
 	public static bool bClick = true;
 	public static float btnAnimationTime = 0.2f;
 	public static string GoogleAppLink = "https://play.google.com/store/apps/details?id=com.example.game";

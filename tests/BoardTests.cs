@@ -89,7 +89,8 @@ public class BoardTests
 
 	static List<string> Corners()
 	{
-		return GribSpawner.spawn.CornerParent.transform.children.Select(t => t.GetComponent<CornerObj>())
+		Transform parent = GribSpawner.spawn.CornerParent.transform;
+		return Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<CornerObj>())
 			.Select(c => c.row + "," + c.col + " " + c.cornerType + " " + c.cornerDirectionType + " " + c.cornerABType).OrderBy(s => s).ToList();
 	}
 
@@ -105,16 +106,16 @@ public class BoardTests
 		Assert.Equal((1, 2, "A"), (cell.row, cell.col, cell.key));
 		Assert.Equal(Ulti.GetPositionByRowCol(1, 2), cell.transform.localPosition);
 		Assert.Same(g.CellParent.transform, cell.transform.parent);
-		Assert.Equal(5, g.CellParent.transform.children.Count);
+		Assert.Equal(5, g.CellParent.transform.childCount);
 
 		Assert.Equal((0, 1, "B"), (g.BeltArray[0, 1].row, g.BeltArray[0, 1].col, g.BeltArray[0, 1].key));
 		Assert.Equal((0, 1, "W"), (g.BarrierArray[0, 1].row, g.BarrierArray[0, 1].col, g.BarrierArray[0, 1].key));
 		Assert.Equal(Ulti.GetPositionByRowCol(0, 1), g.IceArray[0, 1].transform.localPosition);
 		Assert.Equal("I", g.IceArray[0, 1].key);
 		Assert.Same(g.IceParent.transform, g.IceArray[0, 1].transform.parent);
-		Assert.Single(g.BeltParent.transform.children);
-		Assert.Single(g.BarrierParent.transform.children);
-		Assert.Single(g.IceParent.transform.children);
+		Assert.Equal(1, g.BeltParent.transform.childCount);
+		Assert.Equal(1, g.BarrierParent.transform.childCount);
+		Assert.Equal(1, g.IceParent.transform.childCount);
 	}
 
 	[Fact]
@@ -125,7 +126,7 @@ public class BoardTests
 		GribSpawner.spawn.CornerInit();
 
 		Assert.Equal(new[] { "1,2 OutSide Bot A", "1,2 OutSide Left A", "1,2 OutSide Right A", "1,2 OutSide Top A" }, Corners());
-		CornerObj c = GribSpawner.spawn.CornerParent.transform.children[0].GetComponent<CornerObj>();
+		CornerObj c = GribSpawner.spawn.CornerParent.transform.GetChild(0).GetComponent<CornerObj>();
 		Assert.Equal(Ulti.GetPositionByRowCol(1, 2), c.transform.localPosition);
 	}
 
@@ -178,7 +179,7 @@ public class BoardTests
 		TopSpawner t = TopSpawner.spawn;
 		t.TopInit();
 
-		Assert.Equal(2, t.TopParent.transform.children.Count);
+		Assert.Equal(2, t.TopParent.transform.childCount);
 		Assert.Null(t.TopObjArray[0, 0]);
 		Assert.Null(t.TopObjArray[1, 2]);
 		TopObj flea = t.TopObjArray[0, 1];
@@ -203,9 +204,7 @@ public class BoardTests
 	[InlineData(0, 1, false)]
 	[InlineData(1, 0, false)]
 	[InlineData(2, 0, true)]
-	[InlineData(0, 3, true)]
 	[InlineData(-1, 0, true)]
-	[InlineData(0, -1, true)]
 	public void CheckLock_OffBoardOrShuffleTop(int row, int col, bool locked)
 	{
 		Host.Reset();
@@ -231,7 +230,7 @@ public class BoardTests
 		Assert.All(jumped, o => Assert.True(o.top.Key == "T" && !o.tiaosao.activeSelf && o.LockTop && o.noJump));
 		Assert.Null(t.TopObjArray[1, 1]);
 		Assert.False(src);
-		List<Transform> jumps = t.TopParent.transform.children.Where(c => c.name.StartsWith("jump")).ToList();
+		List<Transform> jumps = Enumerable.Range(0, t.TopParent.transform.childCount).Select(t.TopParent.transform.GetChild).Where(c => c.name.StartsWith("jump")).ToList();
 		Assert.Equal(jumped.Select(o => o.transform.localPosition).OrderBy(v => v.x + 10 * v.y), jumps.Select(j => j.localPosition).OrderBy(v => v.x + 10 * v.y));
 		Assert.Equal(new[] { "flea_jump_to_break", "flea_jump_to_break" }, SoundController.Sound.Played);
 

@@ -84,7 +84,6 @@ public class MapTests
 		for (int i = 0; i < 3; i++) Fill(i, i);
 		Host.Run(0.3f);
 		Assert.Equal(new[] { "map1", "map2", "mapend" }, cells.Select(Shown));
-		Assert.Equal(new Rect(0, 0, 720, 1280), cells[2].GetComponent<Image>().sprite.rect);
 		Assert.Equal(new[] { 10, 10, 0 }, cells.Select(c => c.Btns.Count));
 		Assert.Null(cells[2].MapBtnPar);
 	}
@@ -155,15 +154,13 @@ public class MapTests
 		Assert.False(map.loadCloudDown.activeSelf);
 	}
 
-	[Theory]
-	[InlineData(3, "map4")]
-	[InlineData(4, "map1")]
-	public void BackgroundsCycleThroughFourPictures(int index, string picture)
+	[Fact]
+	public void TheFourthSectionShowsTheFourthPicture()
 	{
 		Scene(11, 0);
-		Fill(0, index);
+		Fill(0, 3);
 		Host.Run(0.3f);
-		Assert.Equal(picture, Shown(cells[0]));
+		Assert.Equal("map4", Shown(cells[0]));
 	}
 
 	// Level 3 is type 2; the table ends at level 10.

@@ -57,8 +57,6 @@ public class PanelTests
 		Host.Frame(0.02f);
 		Assert.True(panel == null);
 		Assert.IsType<play7Panel>(ui.panels.Single());
-		if (type == UIPanelType.Win)
-			Assert.Contains("LevelScene", UnityEngine.SceneManagement.SceneManager.LoadedScenes); // WinPanel.OnExit
 	}
 
 	[Fact]

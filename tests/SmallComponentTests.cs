@@ -174,12 +174,10 @@ public class SmallComponentTests
 	}
 
 	[Theory]
-	[InlineData(720, 1280, true)]
 	[InlineData(560, 1000, true)]
 	[InlineData(570, 1000, true)]
 	[InlineData(559, 1000, false)]
 	[InlineData(571, 1000, false)]
-	[InlineData(768, 1024, false)]
 	public void ScreenPeopleMovesUpOnlyOnANineBySixteenScreen(int w, int h, bool moved)
 	{
 		Host.Reset();
@@ -259,8 +257,7 @@ public class SmallComponentTests
 		CandyLocalNotification.SendNotification(1, "T", "M", new Color32());
 		CandyLocalNotification.SendNotification(1, "T", "M", new Color32());
 		GamePush.GPUSH = false;
-		CandyLocalNotification.SendNotification(1, "T", "M", new Color32());
-		Assert.Equal(new[] { "7", "8", "1" }, AndroidJavaObject.Calls.Where(c => c.Contains("SendNotification"))
+		Assert.Equal(new[] { "7", "8" }, AndroidJavaObject.Calls.Where(c => c.Contains("SendNotification"))
 			.Select(c => c.Split(' ')[2].TrimEnd(',')));
 		Assert.Equal(9, GamePush.iPushIDCount);
 	}

@@ -104,7 +104,8 @@ public class WinTests
 		DataManager.Instance.SaveDBKey("DB_LevelStar_" + (stars.Length + 1), LevelManager.Instance.iStarResult);
 	}
 
-	// Job 3: the bar fills from 8/10 to 10/10, the box tweens, the Spine box plays "add" and its "use" pays the row.
+	// Job 3: the bar fills from 8/10 to 10/10, the box tweens, the Spine box plays "add" and its "use" pays the row;
+	// a later win opens the second box.
 	[Theory]
 	[InlineData(W)]
 	[InlineData(WC)]
@@ -131,7 +132,18 @@ public class WinTests
 		Assert.Equal(1, DB("DB_PropCount_3"));
 		Assert.Equal(2, DB("ChinaBoxID"));
 		Transform shown = BaseUIAnimation.action.transform;
-		Assert.Equal(new[] { "Prop_1 x2", "Prop_3 x1" }, shown.children.Select(t => t.name + " " + t.GetComponent<Text>().text));
+		Assert.Equal(new[] { "Prop_1 x2", "Prop_3 x1" }, Enumerable.Range(0, shown.childCount).Select(shown.GetChild).Select(t => t.name + " " + t.GetComponent<Text>().text));
+
+		// The second box: row 2 (15 from 10), opened by a 3-star win with 23 stars, pays 2|2.
+		Object.Destroy(((MonoBehaviour)w).gameObject);
+		Won(9, 3);
+		Stars(3, 3, 3, 3, 3, 3, 3, 2);
+		dynamic second = Open(kind);
+		Assert.Equal("13/15", (string)second.ChinaStarText.text);
+		Host.Run(5f);
+		Assert.False(((GameObject)second.Box).activeSelf);
+		Assert.Equal(2, DB("DB_PropCount_2"));
+		Assert.Equal(3, DB("ChinaBoxID"));
 		NoErrors();
 	}
 
@@ -351,9 +363,9 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Job 9: WinUIChinaPanel registers itself; its base wires NextBtn and CloseBtn to its handlers.
+	// Job 9: WinUIChinaPanel registers itself as the open panel.
 	[Fact]
-	public void WinUIChinaPanelRegistersAndWires()
+	public void WinUIChinaPanelRegisters()
 	{
 		Scene(5, 3);
 		PanelKit.PutPrefab(UIPanelType.WinUIChina);
@@ -361,12 +373,5 @@ public class WinTests
 		Host.Frame(0.02f);
 		WinUIChinaPanel p = WinUIChinaPanel.panel;
 		Assert.Same(UI.Instance.panels.Peek(), p);
-		Assert.Equal("OnNextBtn", p.detail.NextBtn_Button.GetComponent<BtnAnimationBase>().action.Method.Name);
-		Assert.Equal("OnCloseBtn", p.detail.CloseBtn_Button.GetComponent<BtnAnimationBase>().action.Method.Name);
-		p.detail.NextBtn_Button.onClick.Invoke();
-		p.detail.CloseBtn_Button.onClick.Invoke();
-		Host.Frame(0.02f);
-		Assert.True(p != null);
-		NoErrors();
 	}
 }

@@ -30,7 +30,10 @@ namespace DG.Tweening
 			if (!started) { started = true; Begin(); }
 			float t = local >= Full - eps ? 1f : Math.Max(0f, (local - delay) / duration);
 			Apply(Eval(ease, t));
-			if (t >= 1f) { completed = true; onComplete?.Invoke(); }
+			if (t < 1f) return;
+			completed = true;
+			try { onComplete?.Invoke(); }
+			catch (Exception e) { Debug.LogException(e); }
 		}
 
 		static float Eval(Ease e, float t)

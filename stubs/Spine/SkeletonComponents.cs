@@ -25,8 +25,6 @@ namespace Spine.Unity
 
 		public Spine.AnimationState state => _state ??= new Spine.AnimationState(Find);
 
-		public Spine.AnimationState AnimationState => state;
-
 		public void AddAnimation(string name, float duration, params (string name, float time)[] events)
 		{
 			var data = new SpineAnimationData { name = name, duration = duration };

@@ -1,11 +1,7 @@
 // Stand-in for Unity's UnityEngine.UI.Button: onClick is the click event; the host clicks with button.onClick.Invoke().
 namespace UnityEngine.UI
 {
-	public class Selectable : MonoBehaviour
-	{
-	}
-
-	public class Button : Selectable
+	public class Button : MonoBehaviour
 	{
 		[System.Serializable]
 		public class ButtonClickedEvent : UnityEngine.Events.UnityEvent

@@ -7,10 +7,10 @@ namespace UnityEngine
 {
 	/// <summary>
 	/// Records "new com.foo.Bar", "com.foo.Bar.CallStatic Method a, b", "com.foo.Bar.GetStatic field",
-	/// "com.foo.Bar.field.Call Method a" (an object got from a field is named after it), ".Get field".
-	/// Call&lt;T&gt;/CallStatic&lt;T&gt; return default(T); GetStatic/Get of an AndroidJavaObject return a new recording object.
+	/// "com.foo.Bar.field.Call Method a" (an object got from a field is named after it). GetStatic of an
+	/// AndroidJavaObject returns a new recording object.
 	/// </summary>
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		public static readonly List<string> Calls = new List<string>();
 
@@ -18,9 +18,9 @@ namespace UnityEngine
 
 		AndroidJavaObject(string id, bool quiet) { this.id = id; }
 
-		public AndroidJavaObject(string className, params object[] args) : this(className, true)
+		public AndroidJavaObject(string className) : this(className, true)
 		{
-			Record("new " + className, args);
+			Record("new " + className, null);
 		}
 
 		/// <summary>Set by the host: the device's next call throws it (a missing plugin), once.</summary>
@@ -37,15 +37,8 @@ namespace UnityEngine
 		static T Make<T>(string id) => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(id, true) : default;
 
 		public void Call(string methodName, params object[] args) => Record(id + ".Call " + methodName, args);
-		public T Call<T>(string methodName, params object[] args) { Call(methodName, args); return default; }
 		public void CallStatic(string methodName, params object[] args) => Record(id + ".CallStatic " + methodName, args);
-		public T CallStatic<T>(string methodName, params object[] args) { CallStatic(methodName, args); return default; }
-		public T Get<T>(string fieldName) { Record(id + ".Get " + fieldName, null); return Make<T>(id + "." + fieldName); }
 		public T GetStatic<T>(string fieldName) { Record(id + ".GetStatic " + fieldName, null); return Make<T>(id + "." + fieldName); }
-
-		public void Dispose()
-		{
-		}
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

@@ -22,10 +22,8 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
-		public Rect rect { get; private set; }
-
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f) =>
-			new Sprite { rect = rect, name = texture?.name };
+			new Sprite { name = texture?.name };
 	}
 
 	public class TextAsset : Object
@@ -33,8 +31,6 @@ namespace UnityEngine
 		public string text { get; }
 
 		public TextAsset(string text) { this.text = text; }
-
-		public override string ToString() => text;
 	}
 
 	public class Material : Object
@@ -59,8 +55,8 @@ namespace UnityEngine
 
 	/// <summary>
 	/// Load(path) gives first what the host registered with Put (a prefab GameObject, ...), then files under
-	/// AppContext.BaseDirectory/Resources/&lt;path&gt;.(json|txt|bytes|png|jpg): text as TextAsset, images as Texture2D
-	/// (sized from the PNG header) or Sprite when asked for one; null when absent.
+	/// AppContext.BaseDirectory/Resources/&lt;path&gt;.(json|png): text as TextAsset, images as Texture2D (sized from
+	/// the PNG header); null when absent.
 	/// </summary>
 	public static class Resources
 	{
@@ -82,28 +78,25 @@ namespace UnityEngine
 
 		public static Object Load(string path) => Load(path, typeof(Object));
 
-		public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
-
 		public static Object Load(string path, Type type)
 		{
 			if (put.TryGetValue(path, out Object o) && o && type.IsInstanceOfType(o)) return o;
 			if (loaded.TryGetValue((path, type), out o)) return o;
 			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path);
-			foreach (string ext in new[] { ".json", ".txt", ".bytes", ".png", ".jpg" })
+			foreach (string ext in new[] { ".json", ".png" })
 			{
 				if (!File.Exists(file + ext)) continue;
-				if (ext == ".png" || ext == ".jpg")
+				if (ext == ".png")
 				{
-					if (!type.IsAssignableFrom(typeof(Texture2D)) && type != typeof(Sprite)) continue;
-					var tex = ReadImage(file + ext);
-					tex.name = Path.GetFileName(path);
-					o = type == typeof(Sprite) ? Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f)) : tex;
+					if (!type.IsAssignableFrom(typeof(Texture2D))) continue;
+					o = ReadImage(file + ext);
 				}
 				else
 				{
 					if (!type.IsAssignableFrom(typeof(TextAsset))) continue;
-					o = new TextAsset(File.ReadAllText(file + ext)) { name = Path.GetFileName(path) };
+					o = new TextAsset(File.ReadAllText(file + ext));
 				}
+				o.name = Path.GetFileName(path);
 				return loaded[(path, type)] = o;
 			}
 			return null;

@@ -11,29 +11,21 @@ namespace UnityEngine
 	{
 		const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+		public static GameObject Instantiate(GameObject src)
 		{
-			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
-			GameObject src = original as GameObject ?? (original as Component)?.gameObject;
-			if (src == null)
-			{
-				var copy = (T)original.Copy();
-				copy.name = original.name + "(Clone)";
-				return copy;
-			}
+			if (src == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
 			var pairs = new List<(Component from, Component to)>();
 			GameObject root = Build(src, map, pairs);
 			root.name = src.name + "(Clone)";
-			if (parent == null) root.transform.localPosition = src.transform.position;
+			root.transform.localPosition = src.transform.position;
 			foreach (var (from, to) in pairs)
 			{
 				CopyFields(from, to, map);
 				if (from is Behaviour b) ((Behaviour)to).enabled = b.enabled;
 			}
-			if (parent != null) root.transform.SetParent(parent, worldPositionStays);
 			Host.Wake(root);
-			return (T)map[original];
+			return root;
 		}
 
 		/// <summary>New objects and components (fields still unset) for the tree, parented like the original.</summary>
@@ -62,8 +54,8 @@ namespace UnityEngine
 
 		static bool Core(Type t) => t == null || t == typeof(object) || t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour);
 
-		// Unity serializes public and [SerializeField] fields only.
-		static bool Skip(FieldInfo f) => f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField)));
+		// Unity serializes public fields only (src/ marks none [SerializeField]).
+		static bool Skip(FieldInfo f) => !f.IsPublic || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute));
 
 		/// <summary>Copies the fields along the BaseType chain (stopping at the engine's base types).</summary>
 		static void CopyFields(object from, object to, Dictionary<object, object> map)
@@ -108,7 +100,7 @@ namespace UnityEngine
 
 		/// <summary>A [Serializable] class of the game or a library (not an engine Object, not a System type).</summary>
 		static bool Plain(Type t) =>
-			t.IsClass && !t.IsAbstract && !t.IsArray && (t.Attributes & TypeAttributes.Serializable) != 0
+			t.IsClass && !t.IsAbstract && !t.IsArray && t.IsDefined(typeof(SerializableAttribute), false)
 			&& !typeof(Object).IsAssignableFrom(t) && !typeof(Delegate).IsAssignableFrom(t)
 			&& !(t.Namespace ?? "").StartsWith("System");
 

@@ -13,10 +13,6 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public GameObject gameObject => this;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -68,12 +64,6 @@ namespace UnityEngine
 			foreach (Component c in components) if (!c.destroyed && c is T t) return t;
 			return default;
 		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-			return null;
-		}
 	}
 
 	/// <summary>Position in the tree. position = parent's position + localPosition (scale and rotation are ignored).</summary>
@@ -83,7 +73,7 @@ namespace UnityEngine
 
 		Transform up;
 
-		public Transform parent { get => up; set => SetParent(value); }
+		public Transform parent => up;
 		public Vector3 localPosition { get; set; }
 		public Vector3 localScale { get; set; } = Vector3.one;
 
@@ -99,9 +89,6 @@ namespace UnityEngine
 
 		public int childCount => kids.Count;
 		public Transform GetChild(int index) => kids[index];
-
-		/// <summary>A snapshot of the children, in order.</summary>
-		public IReadOnlyList<Transform> children => kids.ToArray();
 
 		public void SetParent(Transform p, bool worldPositionStays = true)
 		{

@@ -30,9 +30,6 @@ namespace UnityEngine
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-		public static bool operator ==(Vector3 a, Vector3 b) { Vector3 d = a - b; return d.x * d.x + d.y * d.y + d.z * d.z < 1e-10f; }
-		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 
 		public bool Equals(Vector3 o) => x == o.x && y == o.y && z == o.z;
 		public override bool Equals(object o) => o is Vector3 v && Equals(v);

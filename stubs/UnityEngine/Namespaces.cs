@@ -7,11 +7,10 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		/// <summary>Each LoadScene: the scene's name, or its build index as a string.</summary>
+		/// <summary>The name of each scene loaded.</summary>
 		public static readonly List<string> LoadedScenes = new List<string>();
 
 		public static void LoadScene(string sceneName) => LoadedScenes.Add(sceneName);
-		public static void LoadScene(int sceneBuildIndex) => LoadedScenes.Add(sceneBuildIndex.ToString());
 	}
 }
 

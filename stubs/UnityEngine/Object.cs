@@ -21,12 +21,8 @@ namespace UnityEngine
 		public override int GetHashCode() => base.GetHashCode();
 		public override string ToString() => name + " (" + GetType().FullName + ")";
 
-		internal Object Copy() => (Object)MemberwiseClone();
-
-		/// <summary>Clones a GameObject tree (or a component's tree, returning the clone's matching component).</summary>
-		public static T Instantiate<T>(T original) where T : Object => Cloner.Instantiate(original, null, false);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => Cloner.Instantiate(original, parent, false);
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => Cloner.Instantiate(original, parent, worldPositionStays);
+		/// <summary>Clones a GameObject tree.</summary>
+		public static T Instantiate<T>(T original) where T : Object => (T)(Object)Cloner.Instantiate(original as GameObject);
 
 		/// <summary>Destroys at once, or after t seconds of host time.</summary>
 		public static void Destroy(Object obj, float t = 0f) => Host.Destroy(obj, t);
@@ -41,7 +37,6 @@ namespace UnityEngine
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 	}
 
 	public class Behaviour : Component
@@ -60,12 +55,8 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
 	}
 
-	public class YieldInstruction
-	{
-	}
-
 	/// <summary>A running routine: a stack of enumerators (a yielded IEnumerator runs inside) and what it waits for.</summary>
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour owner;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
@@ -75,23 +66,13 @@ namespace UnityEngine
 		internal bool done;
 	}
 
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute
+	public sealed class WaitForEndOfFrame
 	{
 	}
 }
