@@ -89,8 +89,7 @@ public class BoardTests
 
 	static List<string> Corners()
 	{
-		Transform parent = GribSpawner.spawn.CornerParent.transform;
-		return Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<CornerObj>())
+		return PanelKit.Children(GribSpawner.spawn.CornerParent.transform).Select(t => t.GetComponent<CornerObj>())
 			.Select(c => c.row + "," + c.col + " " + c.cornerType + " " + c.cornerDirectionType + " " + c.cornerABType).OrderBy(s => s).ToList();
 	}
 
@@ -230,7 +229,7 @@ public class BoardTests
 		Assert.All(jumped, o => Assert.True(o.top.Key == "T" && !o.tiaosao.activeSelf && o.LockTop && o.noJump));
 		Assert.Null(t.TopObjArray[1, 1]);
 		Assert.False(src);
-		List<Transform> jumps = Enumerable.Range(0, t.TopParent.transform.childCount).Select(t.TopParent.transform.GetChild).Where(c => c.name.StartsWith("jump")).ToList();
+		List<Transform> jumps = PanelKit.Children(t.TopParent.transform).Where(c => c.name.StartsWith("jump")).ToList();
 		Assert.Equal(jumped.Select(o => o.transform.localPosition).OrderBy(v => v.x + 10 * v.y), jumps.Select(j => j.localPosition).OrderBy(v => v.x + 10 * v.y));
 		Assert.Equal(new[] { "flea_jump_to_break", "flea_jump_to_break" }, SoundController.Sound.Played);
 

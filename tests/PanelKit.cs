@@ -87,6 +87,9 @@ static class PanelKit
 		Resources.Put("UIPanel/" + type, root);
 	}
 
+	// The children of t, in order.
+	public static IEnumerable<Transform> Children(Transform t) => Enumerable.Range(0, t.childCount).Select(t.GetChild);
+
 	// The child at the '/' path under root, made where missing.
 	public static GameObject Node(GameObject root, string path)
 	{
@@ -107,7 +110,7 @@ static class PanelKit
 	static void Add(GameObject go, Type c)
 	{
 		if (Get(go, c) == null)
-			typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(c).Invoke(go, null);
+			go.AddComponent(c);
 	}
 
 	public static Component Get(GameObject go, Type c) =>

@@ -132,7 +132,7 @@ public class WinTests
 		Assert.Equal(1, DB("DB_PropCount_3"));
 		Assert.Equal(2, DB("ChinaBoxID"));
 		Transform shown = BaseUIAnimation.action.transform;
-		Assert.Equal(new[] { "Prop_1 x2", "Prop_3 x1" }, Enumerable.Range(0, shown.childCount).Select(shown.GetChild).Select(t => t.name + " " + t.GetComponent<Text>().text));
+		Assert.Equal(new[] { "Prop_1 x2", "Prop_3 x1" }, PanelKit.Children(shown).Select(t => t.name + " " + t.GetComponent<Text>().text));
 
 		// The second box: row 2 (15 from 10), opened by a 3-star win with 23 stars, pays 2|2.
 		Object.Destroy(((MonoBehaviour)w).gameObject);
