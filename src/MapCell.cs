@@ -13,6 +13,7 @@ public class MapCell : ScrollCell
     bool initBtn = false;
     public List<GameObject> Btns;
     public GameObject MapBtnPar;
+    GameObject levelSelectEff;
     AssetBundle LocalManifestAssetBundle;
     // Use this for initialization
     void Start()
@@ -44,6 +45,8 @@ public class MapCell : ScrollCell
         // The last section shows only the end picture and gets no level buttons.
         if (DataIndex == MapController.controller.mapCount - 1)
         {
+            // A reused cell hides the buttons of the section it showed before.
+            if (MapBtnPar != null) MapBtnPar.SetActive(false);
             StartCoroutine(GetAssetBundleObj("mapend",url));
         }
         else
@@ -54,6 +57,7 @@ public class MapCell : ScrollCell
             if (_index == 0) _index = 4;
             StartCoroutine(GetAssetBundleObj("map"+ _index,url));
             InitBtn();
+            MapBtnPar.SetActive(true);
             UpBtns();
         }
     }
@@ -82,6 +86,8 @@ public class MapCell : ScrollCell
     public void UpBtns()
     {
         MapBtnPar.transform.localPosition = this.transform.localPosition;
+        // The next-level effect of the section shown before goes; UpBtn adds it again where it belongs.
+        if (levelSelectEff != null) Destroy(levelSelectEff);
         for (var i = 0; i < Btns.Count; i++)
         {
             // All buttons are hidden first so none keeps state from the section this cell showed
@@ -202,6 +208,7 @@ public class MapCell : ScrollCell
                 GameObject eff_obj = (GameObject)Instantiate(MapController.controller.parUI_levelSelectObj);
                 eff_obj.transform.position = new Vector3(0, 15, 0);
                 eff_obj.transform.SetParent(_obj.transform, false);
+                levelSelectEff = eff_obj;
             }
         }
 

@@ -42,6 +42,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 	public GameObject Box;
 	public GameObject OpenBox;
 	bool bChongfu;
+	int iAddStar;
 	int iGetBoxCount;
 	bool bquit;
 	GameObject OpenBoxObj;
@@ -158,9 +159,11 @@ public class WinChinaPanel : WinChinaPanelBase {
 	}
 
 	public void CheckLine() {
-		// The new total is compared with the stored one. If it is unchanged, this win added no
-		// stars, and bChongfu keeps the bar from showing a gain that was already counted.
+		// The new total is compared with the stored one. iAddStar is what this win added: all its
+		// stars on a first win, only the gain on a better replay. If the total is unchanged, this
+		// win added no stars, and bChongfu keeps the bar from showing a gain that was already counted.
 		int iStarCount = GetNowStart();
+		iAddStar = iStarCount - Singleton<DataManager>.Instance.GetDBKey("DB_LevelStar_AllCount", 0);
 		if (iStarCount == Singleton<DataManager>.Instance.GetDBKey("DB_LevelStar_AllCount", 0)) {
 			bChongfu = true;
 		}
@@ -171,9 +174,9 @@ public class WinChinaPanel : WinChinaPanelBase {
 		// total at which that box began (istartcount).
 		int istart = int.Parse(Singleton<DataManager>.Instance.dDataWinStartReward[iGetBoxCount.ToString()]["istart"]);
 		int istartcount = int.Parse(Singleton<DataManager>.Instance.dDataWinStartReward[iGetBoxCount.ToString()]["istartcount"]);
-		// Worked example: istart 10, istartcount 20, total 27, result 3. Progress after the win is
-		// 7, so f1 is 0.7. The bar starts from 7 - 3 = 4, so f2 is 0.4. Both values are capped at
-		// 1.
+		// Worked example: istart 10, istartcount 20, total 27, 3 stars added. Progress after the
+		// win is 7, so f1 is 0.7. The bar starts from 7 - 3 = 4, so f2 is 0.4. Both values are
+		// capped at 1.
 		int iNowCount = iStarCount - istartcount;
 		float f1 = iNowCount * 100f / (istart * 100f);
 		bool bpassBox = false;
@@ -182,9 +185,9 @@ public class WinChinaPanel : WinChinaPanelBase {
 		}
 		// This rewinds progress to where it stood before this win, so the bar can animate the
 		// gain. On a repeat win nothing was gained, so the subtraction is undone.
-		iNowCount -= Singleton<LevelManager>.Instance.iStarResult;
+		iNowCount -= iAddStar;
 		if (bChongfu) {
-			iNowCount += Singleton<LevelManager>.Instance.iStarResult;
+			iNowCount += iAddStar;
 		}
 		float f2 = iNowCount * 100f / (istart * 100f);
 		if (f2 >= 1) {
@@ -216,7 +219,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 				// The label jumps to the post-win count only after the fill finishes. A repeat win
 				// already shows the final count.
 				if (!bChongfu) {
-					iCount1_ = iCount1_ + Singleton<LevelManager>.Instance.iStarResult;
+					iCount1_ = iCount1_ + iAddStar;
 				}
 				ChinaStarText.text = iCount1_ + "/" + iCount2_;
 			}
@@ -302,9 +305,9 @@ public class WinChinaPanel : WinChinaPanelBase {
 		skeAnimation.state.Event += state_Event;
 
 		// The label switches to the next box's threshold, since NextBoxCount advances the ID once
-		// the reward is paid.
+		// the reward is paid, and shows the stars past this box's threshold.
 		int istart = int.Parse(Singleton<DataManager>.Instance.dDataWinStartReward[(iGetBoxCount + 1).ToString()]["istart"]);
-		int istartcount = iCount2_ - iCount1_ + 3;//balance
+		int istartcount = iCount1_ - iCount2_;
 		if (istartcount < 0) {
 			istartcount *= -1;
 		}

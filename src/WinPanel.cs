@@ -41,6 +41,7 @@ public class WinPanel : WinPanelBase
     public GameObject Next_Btn;
 
     private bool bChongfu;
+    private int iAddStar;
     private int iGetBoxCount;
     private int iCount1_;
     private int iCount2_;
@@ -202,6 +203,8 @@ public class WinPanel : WinPanelBase
     public void CheckLine()
     {
         int count = GetNowStart();
+        // What this win added: all its stars on a first win, only the gain on a better replay.
+        iAddStar = count - DataManager.Instance.GetDBKey("DB_LevelStar_AllCount", 0);
 
         if (count == DataManager.Instance.GetDBKey("DB_LevelStar_AllCount", 0))
         {
@@ -224,10 +227,10 @@ public class WinPanel : WinPanelBase
             isPassBox = true;
         }
         // Start point of the bar animation is the value before this win's stars were added.
-        line1 -= LevelManager.Instance.iStarResult;
+        line1 -= iAddStar;
         if (bChongfu)
         {
-            line1 += LevelManager.Instance.iStarResult;
+            line1 += iAddStar;
         }
         float f1 = (line1 * 100) / ((need) * 100f);
         if (f1 >= 1)
@@ -267,7 +270,7 @@ public class WinPanel : WinPanelBase
                 isrun = false;
                 if (!bChongfu)
                 {
-                    iCount1_ = iCount1_ + LevelManager.Instance.iStarResult;
+                    iCount1_ = iCount1_ + iAddStar;
                 }
                 ChinaStarText.text = iCount1_ + "/" + iCount2_;
             }
@@ -306,7 +309,8 @@ public class WinPanel : WinPanelBase
         // only later, in RewardChinaBox.
         int need = int.Parse(DataManager.Instance.dDataWinStartReward[(iGetBoxCount + 1).ToString()]["istart"]);
 
-        int line1 = iCount2_ - iCount1_ + 3;
+        // The stars past this chest's need carry over to the next one.
+        int line1 = iCount1_ - iCount2_;
 
         if (line1 < 0)
         {

@@ -51,6 +51,7 @@ public class WinUI : BaseUI
 	/// replayed without improving.
 	/// </summary>
 	bool bChongfu = false;
+	int iAddStar = 0;
 	int iGetBoxCount = 0;
 	int iCount1_ = 0;
 	int iCount2_ = 0;
@@ -139,7 +140,7 @@ public class WinUI : BaseUI
 
 		Singleton<UserManager>.Instance.RewordPower ();
 
-		// Coins come before CheckLine. CheckLine reads iStarResult and the saved star totals.
+		// Coins come before CheckLine. CheckLine reads the saved star totals.
 		if (InitGame.isChina) {
 			RewardGBForWin();
 			CheckLine();
@@ -181,12 +182,14 @@ public class WinUI : BaseUI
 	
 	/// <summary>
 	/// Fills the meter for the current box. Example: istart 10 (stars the box needs), istartcount
-	/// 20, total 27 and 3 stars this win. That gives count 7 and target 0.7, and the bar starts at
-	/// 4, i.e. 0.4. On a replay with no new stars it starts at 0.7, so nothing animates.
+	/// 20, total 27 and 3 stars this win added. That gives count 7 and target 0.7, and the bar
+	/// starts at 4, i.e. 0.4. On a replay with no new stars it starts at 0.7, so nothing animates.
 	/// </summary>
 	public void CheckLine()
 	{
 		int all = GetNowStart ();
+		// All this win's stars on a first win, only the gain on a better replay.
+		iAddStar = all - Singleton<DataManager> .Instance.GetDBKey ("DB_LevelStar_AllCount",0);
 		if (all == Singleton<DataManager> .Instance.GetDBKey ("DB_LevelStar_AllCount",0)) {
 			bChongfu = true;
 		}
@@ -204,11 +207,11 @@ public class WinUI : BaseUI
 			bpassBox = true;
 		}
 
-		// Drops this win's stars to get the starting value. When bChongfu is set they are added
-		// back, because the total did not grow.
-		count = count - Singleton<LevelManager>.Instance.iStarResult;
+		// Drops the stars this win added to get the starting value. When bChongfu is set they are
+		// added back, because the total did not grow.
+		count = count - iAddStar;
 		if (bChongfu) {
-			count = count + Singleton<LevelManager>.Instance.iStarResult;
+			count = count + iAddStar;
 		}
 
 		float start2 = (count * 100f) / (istart * 100f);
@@ -222,8 +225,8 @@ public class WinUI : BaseUI
 		ChinaImage.fillAmount = start2;
 		ChinaStarText.text = count + "/" + istart;
 
-		// iCount1_ holds the pre-win count. AutoLine adds this win's stars to it once the bar
-		// stops.
+		// iCount1_ holds the pre-win count. AutoLine adds the stars this win added to it once the
+		// bar stops.
 		iCount1_ = count;
 		iCount2_ = istart;
 
@@ -246,7 +249,7 @@ public class WinUI : BaseUI
 			} else {
 				b = false;
 				if (!bChongfu) {
-					iCount1_ = iCount1_ + Singleton<LevelManager> .Instance.iStarResult;
+					iCount1_ = iCount1_ + iAddStar;
 				}
 				ChinaStarText.text = iCount1_ + "/" + iCount2_;
 			}
@@ -285,9 +288,9 @@ public class WinUI : BaseUI
 		// is iGetBoxCount + 1, and that row must exist.
 		int istart = int.Parse (Singleton<DataManager> .Instance.dDataWinStartReward [(iGetBoxCount+1)+"" ] ["istart"]);
 		
-		// With iCount2_ 10 and iCount1_ 12 this gives 10 - 12 + 3 = 1. A negative result is made
-		// positive.
-		int count = iCount2_ - iCount1_ + 3;
+		// The stars past this box's threshold carry over: with iCount2_ 10 and iCount1_ 12 the
+		// next box starts at 2. A negative result is made positive.
+		int count = iCount1_ - iCount2_;
 		if (count < 0) {
 			count = count * -1;
 		}

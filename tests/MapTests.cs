@@ -117,6 +117,12 @@ public class MapTests
 		Assert.Equal(Enumerable.Range(11, 10).Select(l => l.ToString()), btns.Select(b => b.name));
 		Assert.Equal("12", btns[1].GetComponent<MapBtn>().levelText.text);
 		Assert.All(btns, b => Assert.True(b.activeSelf));
+		Assert.Null(btns[4].transform.Find("effect(Clone)"));
+		// Refilled as the last section, the holder hides; refilled with levels again, it shows.
+		Fill(1, 2);
+		Assert.False(holder.activeSelf);
+		Fill(1, 0);
+		Assert.True(holder.activeSelf);
 	}
 
 	[Fact]

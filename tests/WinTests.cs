@@ -74,7 +74,7 @@ public class WinTests
 	}
 
 	// Rule: each star tier of a level is paid once: a replay with 2 stars pays nothing (and its chest bar
-	// starts at the stars it already has), a later 3-star win 2000.
+	// starts at the stars it already has), a later 3-star win 2000 (and its bar rewinds by the one star gained).
 	[Theory]
 	[InlineData(W)]
 	[InlineData(WC)]
@@ -90,8 +90,10 @@ public class WinTests
 		Assert.Equal("4/10", (string)again.ChinaStarText.text);
 		Object.Destroy(((MonoBehaviour)again).gameObject);
 		Won(3, 3);
+		DataManager.Instance.SaveDBKey("DB_LevelStar_3", 3);
 		dynamic third = Open(kind);
 		Assert.Equal("x2000", (string)third.ChinaAddText.text);
+		Assert.Equal("4/10", (string)third.ChinaStarText.text);
 		Assert.Equal(6000, DB("DB_cnGb"));
 	}
 
@@ -134,7 +136,7 @@ public class WinTests
 		Transform shown = BaseUIAnimation.action.transform;
 		Assert.Equal(new[] { "Prop_1 x2", "Prop_3 x1" }, PanelKit.Children(shown).Select(t => t.name + " " + t.GetComponent<Text>().text));
 
-		// The second box: row 2 (15 from 10), opened by a 3-star win with 23 stars, pays 2|2.
+		// The second box: row 2 (15 from 10), opened by a 3-star win on 23 stars, pays 2|2; 1 star carries over to row 3.
 		Object.Destroy(((MonoBehaviour)w).gameObject);
 		Won(9, 3);
 		Stars(3, 3, 3, 3, 3, 3, 3, 2);
@@ -142,6 +144,7 @@ public class WinTests
 		Assert.Equal("13/15", (string)second.ChinaStarText.text);
 		Host.Run(5f);
 		Assert.False(((GameObject)second.Box).activeSelf);
+		Assert.Equal("1/20", (string)second.ChinaStarText.text);
 		Assert.Equal(2, DB("DB_PropCount_2"));
 		Assert.Equal(3, DB("ChinaBoxID"));
 		NoErrors();
