@@ -97,7 +97,7 @@ public class GribSpawner : MonoBehaviour {
         string transID = LevelManager.Instance.transfer[row, col];
         // Only the text before the first '#' is used; "N" means no belt. A string with no '#' is
         // used whole.
-        string transkey = transID.Split('#')[0].ToString();
+        string transkey = transID.Split('#')[0];
         if (transkey != "N")
         {
             ObjTmp = Instantiate(BeltPrefab);
@@ -110,7 +110,7 @@ public class GribSpawner : MonoBehaviour {
 
         string barrierkey = LevelManager.Instance.barrier[row, col];
         // Same convention as the belt layer: the part before '#', where "N" means no barrier.
-        string barrierKeyPart = barrierkey.Split('#')[0].ToString();
+        string barrierKeyPart = barrierkey.Split('#')[0];
         if (barrierKeyPart != "N")
         {
             ObjTmp = Instantiate(BarrierPrefab);
@@ -124,10 +124,10 @@ public class GribSpawner : MonoBehaviour {
         }
 
         string keyice = LevelManager.Instance.ice[row, col];
-        string keyice1 = keyice.Split('#')[0].ToString();
+        string keyice1 = keyice.Split('#')[0];
         // Ice data needs at least one '#', because the code reads index 1. Ice is created only
         // when the first part is not "X" and the second part is "0".
-        string keyice2 = keyice.Split('#')[1].ToString();
+        string keyice2 = keyice.Split('#')[1];
         if (keyice1 != "X" && keyice2 == "0")
         {
             ObjTmp = Instantiate(IcePrefab);

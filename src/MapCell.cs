@@ -68,13 +68,13 @@ public class MapCell : ScrollCell
         {
             return;
         }
-        MapBtnPar = (GameObject)Instantiate(MapBtnParObj);
+        MapBtnPar = Instantiate(MapBtnParObj);
         // The button holder sits under the cell's parent, not the cell, so UpBtns has to copy the
         // cell's position onto it.
         MapBtnPar.transform.SetParent(transform.parent, false);
         for (var i = 0; i < 10; i++)
         {
-            GameObject _obj = (GameObject)Instantiate(BtnObj);
+            GameObject _obj = Instantiate(BtnObj);
             _obj.transform.SetParent(MapBtnPar.transform, false);
 
             Btns.Add(_obj);
@@ -119,7 +119,7 @@ public class MapCell : ScrollCell
         }
         else
         {
-            _type = int.Parse(Singleton<DataManager>.Instance.dDataLevelSelect["" + _leve]["type"].ToString());
+            _type = int.Parse(Singleton<DataManager>.Instance.dDataLevelSelect["" + _leve]["type"]);
         }
         
         Image _icon = _obj.transform.GetComponent<Image>();
@@ -205,7 +205,7 @@ public class MapCell : ScrollCell
            
             if (Singleton<UserManager>.Instance.iNowPassLevelID + 1 == _leve)
             {
-                GameObject eff_obj = (GameObject)Instantiate(MapController.controller.parUI_levelSelectObj);
+                GameObject eff_obj = Instantiate(MapController.controller.parUI_levelSelectObj);
                 eff_obj.transform.position = new Vector3(0, 15, 0);
                 eff_obj.transform.SetParent(_obj.transform, false);
                 levelSelectEff = eff_obj;

@@ -37,7 +37,7 @@ public class SignAnim : MonoBehaviour
 
     void parshow()
     {
-        GameObject par = Instantiate(Parsign) as GameObject;
+        GameObject par = Instantiate(Parsign);
         par.transform.SetParent(Panel_btn1.transform, false);
         // The particle is destroyed after 1 s.
         Destroy(par, 1);

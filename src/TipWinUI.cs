@@ -58,11 +58,11 @@ public class TipWinUI : BaseUI
 		// scale are reset afterwards.
 		if (e.Data.Name == "FXcandy_show") {
 			BoneFollower bf = TipWinAn.transform.FindChild("root/candy1").GetComponent<BoneFollower>();
-			GameObject new_obj = GameObject.Instantiate (FXcandy) as GameObject;
+			GameObject new_obj = GameObject.Instantiate (FXcandy);
 			new_obj.transform.SetParent(bf.transform);
 
 			BoneFollower bf1 = TipWinAn.transform.FindChild("root/candy2").GetComponent<BoneFollower>();
-			GameObject new_obj1 = GameObject.Instantiate (FXcandy) as GameObject;
+			GameObject new_obj1 = GameObject.Instantiate (FXcandy);
 			new_obj1.transform.SetParent(bf1.transform);
 
 			SoundController.Sound.playNow("cheer_a");

@@ -169,7 +169,7 @@ public class TopSpawner : MonoBehaviour {
                     random = 0;
                 }
                 StartCoroutine(SoundController.Sound.DelayedPlay("flea_jump_to_break",0.3f));
-                GameObject jumpobj = Instantiate(jumpObj) as GameObject;
+                GameObject jumpobj = Instantiate(jumpObj);
                 jumpobj.transform.SetParent(obj.transform.parent, false);
                 jumpobj.transform.localPosition = obj.transform.localPosition;
 

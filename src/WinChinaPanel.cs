@@ -312,7 +312,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 			istartcount *= -1;
 		}
 		ChinaStarText.text = istartcount + "/" + istart;
-		float f2 = (float)(istartcount) / (float)(istart);
+		float f2 = (float)istartcount / istart;
 		StartCoroutine(AutoLine2(ChinaImage.fillAmount, f2));
 	}
 	IEnumerator AutoLine2(float f1,float f2) {

@@ -294,7 +294,7 @@ public class WinPanel : WinPanelBase
     {
         Box.SetActive(false);
         bquit = true;
-        OpenBoxObj = Instantiate(OpenBox) as GameObject;
+        OpenBoxObj = Instantiate(OpenBox);
 
         GameObject nui2 = transform.FindChild("Panel/bg/Down").gameObject;
 
@@ -591,7 +591,7 @@ public class WinPanel : WinPanelBase
         iparUI_winStar++;
         WinStarX += 188;
 
-        GameObject GparUI_winStar = Instantiate(_parUI_winStar) as GameObject;
+        GameObject GparUI_winStar = Instantiate(_parUI_winStar);
         GparUI_winStar.transform.SetParent(LGameStar[index].transform, false);
 
         if (index == (index2 - 1) && panel)

@@ -172,7 +172,7 @@ public class WinUI : BaseUI
 		}
 		
 		if (DB_ChallengeOpen == 1 && !Singleton<DataManager> .Instance.bOpenChallenge) {
-			string NowTime = Util.GetNowTime_Day ();;
+			string NowTime = Util.GetNowTime_Day ();
 			int DB_OpenChallengeUI = Singleton<DataManager> .Instance.GetDBKey ("DB_OpenChallengeUI"+NowTime, 0);
 			if (DB_OpenChallengeUI==0) {
 				Singleton<DataManager> .Instance.SaveDBKey ("DB_OpenChallengeUI"+NowTime, 1);
@@ -275,7 +275,7 @@ public class WinUI : BaseUI
 	{
 		Box.SetActive (false);
 		bquit = true;
-		OpenBoxObj = Instantiate (OpenBox) as GameObject;
+		OpenBoxObj = Instantiate (OpenBox);
 		var go = transform.FindChild("Panel/bg/Down").gameObject;
 		OpenBoxObj.transform.SetParent (go.transform,false);
 		OpenBoxObj.transform.localPosition = new Vector3(0,0,0);
@@ -425,7 +425,7 @@ public class WinUI : BaseUI
 			int c=0;
 			for(int i = 1;i<=Singleton<LevelManager>.Instance.iStarResult;i++)
 			{
-				b = Singleton<DataManager>.Instance.GetDBKey("DB_RewardGBForWin" + Singleton<LevelManager>.Instance.iLevelIndex + "Start_" + i, 0);;
+				b = Singleton<DataManager>.Instance.GetDBKey("DB_RewardGBForWin" + Singleton<LevelManager>.Instance.iLevelIndex + "Start_" + i, 0);
 				if (b == 0)
 				{
 					c+=2000;
@@ -479,7 +479,7 @@ public class WinUI : BaseUI
 	{
 
 		yield return new WaitForSeconds (0.5f);
-		GameObject win_lightObj = Instantiate (win_light) as GameObject;
+		GameObject win_lightObj = Instantiate (win_light);
 		win_lightObj.transform.SetParent (win_lightP.transform, false);
 		win_lightObj.transform.localPosition = new Vector3 (0, 0, 0);
 	}

@@ -95,7 +95,7 @@ public class pandaSkill : MonoBehaviour {
             yield return new WaitForSeconds(0.1f);
             // If iMarkScore is 0 this divides by zero. A positive score then gives infinity, which
             // counts as full, while 0/0 gives NaN and never does.
-            float iProgress = (float)iNowScore / (float)iMarkScore;
+            float iProgress = (float)iNowScore / iMarkScore;
             if (iProgress >= 1.0f )
             {
                 iProgress = 1.0f;
@@ -116,7 +116,7 @@ public class pandaSkill : MonoBehaviour {
     {
 		// isShow keeps repeated calls from creating a second effect until HidePanda runs.
 		if (isShow){
-			pandai_fxObj = Instantiate(pandai_fx) as GameObject;
+			pandai_fxObj = Instantiate(pandai_fx);
 			pandai_fxObj.transform.SetParent (pandai_fx_pt.transform, false);
 			pandai_fxObj.transform.localPosition = new Vector3 (0,0,0);
 			isShow = false;
@@ -127,7 +127,7 @@ public class pandaSkill : MonoBehaviour {
     {
         if(isOpen)
         {
-            _pandaiicon_fx_anim = Instantiate(pandaiicon_fx_anim) as GameObject;
+            _pandaiicon_fx_anim = Instantiate(pandaiicon_fx_anim);
             _pandaiicon_fx_anim.transform.SetParent(PandaPat.transform, false);
             _pandaiicon_fx_anim.transform.localPosition = new Vector3(52, 60, 0);
             
