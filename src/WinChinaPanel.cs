@@ -133,7 +133,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 		yield return new WaitForSeconds(0.5f);
 		GameObject win_lightObj = Instantiate(win_light);
 		win_lightObj.transform.SetParent(win_lightP.transform, false);
-		win_lightObj.transform.localPosition = new Vector3(0, 0, 0);
+		win_lightObj.transform.localPosition = Vector3.zero;
 	}
 
 	public void RewardGBForWin() {
@@ -295,7 +295,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 		// FindChild returns null and this line throws.
 		GameObject down = transform.FindChild("Panel/bg/Down").gameObject;
 		OpenBoxObj.transform.SetParent(down.transform, false);
-		OpenBoxObj.transform.localPosition = new Vector3(0, 0, 0);
+		OpenBoxObj.transform.localPosition = Vector3.zero;
 		// The Spine object is scaled by 100 to match the UI canvas units.
 		OpenBoxObj.transform.localScale = new Vector3(100, 100, 100);
 		SkeletonAnimation skeAnimation = OpenBoxObj.GetComponent<SkeletonAnimation>();

@@ -148,7 +148,7 @@ public class WinPanel : WinPanelBase
         yield return new WaitForSeconds(0.5f);
         GameObject win_lightObj = Instantiate(win_light);
         win_lightObj.transform.SetParent(win_lightP.transform, false);
-        win_lightObj.transform.localPosition = new Vector3(0, 0, 0);
+        win_lightObj.transform.localPosition = Vector3.zero;
     }
 
     public void InitLanguageFont()
@@ -299,7 +299,7 @@ public class WinPanel : WinPanelBase
         GameObject nui2 = transform.FindChild("Panel/bg/Down").gameObject;
 
         OpenBoxObj.transform.SetParent(nui2.transform, false);
-        OpenBoxObj.transform.localPosition = new Vector3(0, 0, 0);
+        OpenBoxObj.transform.localPosition = Vector3.zero;
         // Scaled by 100 because the Spine skeleton is placed under a UI parent.
         OpenBoxObj.transform.localScale = new Vector3(100f, 100f, 100f);
         SkeletonAnimation skAmOpenBoxObj = OpenBoxObj.GetComponent<SkeletonAnimation>();

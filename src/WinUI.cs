@@ -278,7 +278,7 @@ public class WinUI : BaseUI
 		OpenBoxObj = Instantiate (OpenBox);
 		var go = transform.FindChild("Panel/bg/Down").gameObject;
 		OpenBoxObj.transform.SetParent (go.transform,false);
-		OpenBoxObj.transform.localPosition = new Vector3(0,0,0);
+		OpenBoxObj.transform.localPosition = Vector3.zero;
 		OpenBoxObj.transform.localScale = new Vector3(100,100,100);
 		SkeletonAnimation skelet = OpenBoxObj.GetComponent<SkeletonAnimation>();
 		skelet.state.SetAnimation(0,"add",false);
@@ -481,7 +481,7 @@ public class WinUI : BaseUI
 		yield return new WaitForSeconds (0.5f);
 		GameObject win_lightObj = Instantiate (win_light);
 		win_lightObj.transform.SetParent (win_lightP.transform, false);
-		win_lightObj.transform.localPosition = new Vector3 (0, 0, 0);
+		win_lightObj.transform.localPosition = Vector3.zero;
 	}
 	
 	protected override void OnAwake()

@@ -118,7 +118,7 @@ public class pandaSkill : MonoBehaviour {
 		if (isShow){
 			pandai_fxObj = Instantiate(pandai_fx);
 			pandai_fxObj.transform.SetParent (pandai_fx_pt.transform, false);
-			pandai_fxObj.transform.localPosition = new Vector3 (0,0,0);
+			pandai_fxObj.transform.localPosition = Vector3.zero;
 			isShow = false;
 		}
 	}
