@@ -198,13 +198,13 @@ public class WinChinaPanel : WinChinaPanelBase {
 		}
 		ChinaImage.fillAmount = f2;
 		ChinaStarText.text = iNowCount + "/" + istart;
-		iCount1_ = iNowCount;
-		iCount2_ = istart;
+		iBoxStar = iNowCount;
+		iBoxNeed = istart;
 		// The arguments are passed in the order (start, end). AutoLine fills from the pre-win
 		// value up to the post-win value.
 		StartCoroutine(AutoLine(f2, f1, bpassBox));
 	}
-	int iCount1_, iCount2_;
+	int iBoxStar, iBoxNeed;
 	IEnumerator AutoLine(float f1,float f2 , bool bpassBox) {
 		yield return new WaitForSeconds(0.1f);
 		bool b = true;
@@ -219,9 +219,9 @@ public class WinChinaPanel : WinChinaPanelBase {
 				// The label jumps to the post-win count only after the fill finishes. A repeat win
 				// already shows the final count.
 				if (!bChongfu) {
-					iCount1_ = iCount1_ + iAddStar;
+					iBoxStar = iBoxStar + iAddStar;
 				}
-				ChinaStarText.text = iCount1_ + "/" + iCount2_;
+				ChinaStarText.text = iBoxStar + "/" + iBoxNeed;
 			}
 		}
 		// Only when the threshold is reached does the box squash, grow and fly off before it
@@ -307,12 +307,12 @@ public class WinChinaPanel : WinChinaPanelBase {
 		// The label switches to the next box's threshold, since NextBoxCount advances the ID once
 		// the reward is paid, and shows the stars past this box's threshold.
 		int istart = int.Parse(Singleton<DataManager>.Instance.dDataWinStartReward[(iGetBoxCount + 1).ToString()]["istart"]);
-		int istartcount = iCount1_ - iCount2_;
-		if (istartcount < 0) {
-			istartcount *= -1;
+		int iNowCount = iBoxStar - iBoxNeed;
+		if (iNowCount < 0) {
+			iNowCount *= -1;
 		}
-		ChinaStarText.text = istartcount + "/" + istart;
-		float f2 = (float)istartcount / istart;
+		ChinaStarText.text = iNowCount + "/" + istart;
+		float f2 = (float)iNowCount / istart;
 		StartCoroutine(AutoLine2(ChinaImage.fillAmount, f2));
 	}
 	IEnumerator AutoLine2(float f1,float f2) {
@@ -341,8 +341,8 @@ public class WinChinaPanel : WinChinaPanelBase {
 			return;
 		}
 		bRewardChinaBox = true;
-		List<int> ListA = new List<int>();
-		List<int> ListB = new List<int>();
+		List<int> PropidList = new List<int>();
+		List<int> PropCountList = new List<int>();
 		for (int i = 1; i <= 3; i++) {
 			string reward = Singleton<DataManager>.Instance.dDataWinStartReward[iGetBoxCount.ToString()]["reward" + i];
 			// Each reward cell has the form "type|count". An empty cell or "0" means that slot
@@ -351,11 +351,11 @@ public class WinChinaPanel : WinChinaPanelBase {
 				int itype = int.Parse(reward.Split(new char[] {'|'})[0]);
 				int count = int.Parse(reward.Split(new char[] {'|'})[1]);
 				PayManager.pay.buyForIDSendRewardNoShow(itype, count);
-				ListA.Add(itype);
-				ListB.Add(count);
+				PropidList.Add(itype);
+				PropCountList.Add(count);
 			}
 		}
-		BaseUIAnimation.action.ShowProp(ListA, ListB, null);
+		BaseUIAnimation.action.ShowProp(PropidList, PropCountList, null);
 		// The box ID is advanced only after the rewards have been paid.
 		NextBoxCount();
 	}
@@ -481,7 +481,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 
 	}
 
-	public IEnumerator PlayStar(GameObject obj, GameObject _parUI_winStar, GameObject[] LGameStar, int index, int index2) {
+	public IEnumerator PlayStar(GameObject obj, GameObject _parUI_winStar, GameObject[] LGameStar, int index, int iStar) {
 		// This delay matches the star's own tween delay plus 0.16 s, so the particle and sound
 		// fire as the star lands.
 		yield return new WaitForSeconds(0.16f + index * 0.8f);
@@ -503,7 +503,7 @@ public class WinChinaPanel : WinChinaPanelBase {
 		GparUI_winStar.transform.SetParent(LGameStar[index].transform, false);
 		// The Next button opens only after the last earned star. With zero stars no PlayStar runs,
 		// so nothing here opens it.
-		if (index == index2 - 1 && panel) {
+		if (index == iStar - 1 && panel) {
 			panel.OpenNextBtn();
 		}
 	}

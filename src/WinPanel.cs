@@ -43,8 +43,8 @@ public class WinPanel : WinPanelBase
     private bool bChongfu;
     private int iAddStar;
     private int iGetBoxCount;
-    private int iCount1_;
-    private int iCount2_;
+    private int iBoxStar;
+    private int iBoxNeed;
     private GameObject OpenBoxObj;
     private bool bquit;
     private bool bRewardChinaBox;
@@ -243,8 +243,8 @@ public class WinPanel : WinPanelBase
         }
         ChinaImage.fillAmount = f1;
         ChinaStarText.text = line1 + "/" + (need);
-        iCount1_ = line1;
-        iCount2_ = need;
+        iBoxStar = line1;
+        iBoxNeed = need;
 
         StartCoroutine(AutoLine(f1, f, isPassBox));
     }
@@ -270,9 +270,9 @@ public class WinPanel : WinPanelBase
                 isrun = false;
                 if (!bChongfu)
                 {
-                    iCount1_ = iCount1_ + iAddStar;
+                    iBoxStar = iBoxStar + iAddStar;
                 }
-                ChinaStarText.text = iCount1_ + "/" + iCount2_;
+                ChinaStarText.text = iBoxStar + "/" + iBoxNeed;
             }
         }
 
@@ -296,9 +296,9 @@ public class WinPanel : WinPanelBase
         bquit = true;
         OpenBoxObj = Instantiate(OpenBox);
 
-        GameObject nui2 = transform.FindChild("Panel/bg/Down").gameObject;
+        GameObject down = transform.FindChild("Panel/bg/Down").gameObject;
 
-        OpenBoxObj.transform.SetParent(nui2.transform, false);
+        OpenBoxObj.transform.SetParent(down.transform, false);
         OpenBoxObj.transform.localPosition = Vector3.zero;
         // Scaled by 100 because the Spine skeleton is placed under a UI parent.
         OpenBoxObj.transform.localScale = new Vector3(100f, 100f, 100f);
@@ -310,7 +310,7 @@ public class WinPanel : WinPanelBase
         int need = int.Parse(DataManager.Instance.dDataWinStartReward[(iGetBoxCount + 1).ToString()]["istart"]);
 
         // The stars past this chest's need carry over to the next one.
-        int line1 = iCount1_ - iCount2_;
+        int line1 = iBoxStar - iBoxNeed;
 
         if (line1 < 0)
         {
@@ -360,7 +360,7 @@ public class WinPanel : WinPanelBase
         }
         bRewardChinaBox = true;
         List<int> id = new List<int>();
-        List<int> cout = new List<int>();
+        List<int> count = new List<int>();
         for (int i = 1; i <= 3; i++)
         {
             string ss = DataManager.Instance.dDataWinStartReward[iGetBoxCount.ToString()]["reward" + i];
@@ -370,10 +370,10 @@ public class WinPanel : WinPanelBase
                 int giftCount = int.Parse(ss.Split('|')[1]);
                 PayManager.pay.buyForIDSendRewardNoShow(giftID, giftCount);
                 id.Add(giftID);
-                cout.Add(giftCount);
+                count.Add(giftCount);
             }
         }
-        BaseUIAnimation.action.ShowProp(id, cout, null);
+        BaseUIAnimation.action.ShowProp(id, count, null);
         NextBoxCount();
     }
 
@@ -569,7 +569,7 @@ public class WinPanel : WinPanelBase
     /// checked for null because the panel may be closed during the wait. The last star reveals the
     /// Next button.
     /// </summary>
-    public IEnumerator PlayStar(GameObject obj, GameObject _parUI_winStar, GameObject[] LGameStar, int index, int index2)
+    public IEnumerator PlayStar(GameObject obj, GameObject _parUI_winStar, GameObject[] LGameStar, int index, int iStar)
     {
         yield return new WaitForSeconds(0.16f + index * 0.8f);
         if (obj == null)
@@ -594,7 +594,7 @@ public class WinPanel : WinPanelBase
         GameObject GparUI_winStar = Instantiate(_parUI_winStar);
         GparUI_winStar.transform.SetParent(LGameStar[index].transform, false);
 
-        if (index == (index2 - 1) && panel)
+        if (index == (iStar - 1) && panel)
         {
             panel.OpenNextBtn();
         }

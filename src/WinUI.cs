@@ -53,8 +53,8 @@ public class WinUI : BaseUI
 	bool bChongfu = false;
 	int iAddStar = 0;
 	int iGetBoxCount = 0;
-	int iCount1_ = 0;
-	int iCount2_ = 0;
+	int iBoxStar = 0;
+	int iBoxNeed = 0;
 	GameObject OpenBoxObj;
 	bool bRewardChinaBox = false;
 	bool bquit = false;
@@ -119,8 +119,8 @@ public class WinUI : BaseUI
 		
 		if(best_score) 
 		{
-			int Beast_fen=Singleton<DataManager>.Instance.GetDBKey("DB_LevelScore_"+Singleton<LevelManager>.Instance.iLevelIndex,0);
-			best_score.text=Beast_fen.ToString();
+			int iBestScore=Singleton<DataManager>.Instance.GetDBKey("DB_LevelScore_"+Singleton<LevelManager>.Instance.iLevelIndex,0);
+			best_score.text=iBestScore.ToString();
 		}
 		if(score) 
 		{
@@ -225,10 +225,10 @@ public class WinUI : BaseUI
 		ChinaImage.fillAmount = start2;
 		ChinaStarText.text = count + "/" + istart;
 
-		// iCount1_ holds the pre-win count. AutoLine adds the stars this win added to it once the
+		// iBoxStar holds the pre-win count. AutoLine adds the stars this win added to it once the
 		// bar stops.
-		iCount1_ = count;
-		iCount2_ = istart;
+		iBoxStar = count;
+		iBoxNeed = istart;
 
 		StartCoroutine (AutoLine (start2,start,bpassBox));
 	}
@@ -249,9 +249,9 @@ public class WinUI : BaseUI
 			} else {
 				b = false;
 				if (!bChongfu) {
-					iCount1_ = iCount1_ + iAddStar;
+					iBoxStar = iBoxStar + iAddStar;
 				}
-				ChinaStarText.text = iCount1_ + "/" + iCount2_;
+				ChinaStarText.text = iBoxStar + "/" + iBoxNeed;
 			}
 		}
 
@@ -288,9 +288,9 @@ public class WinUI : BaseUI
 		// is iGetBoxCount + 1, and that row must exist.
 		int istart = int.Parse (Singleton<DataManager> .Instance.dDataWinStartReward [(iGetBoxCount+1)+"" ] ["istart"]);
 		
-		// The stars past this box's threshold carry over: with iCount2_ 10 and iCount1_ 12 the
+		// The stars past this box's threshold carry over: with iBoxNeed 10 and iBoxStar 12 the
 		// next box starts at 2. A negative result is made positive.
-		int count = iCount1_ - iCount2_;
+		int count = iBoxStar - iBoxNeed;
 		if (count < 0) {
 			count = count * -1;
 		}
@@ -396,12 +396,12 @@ public class WinUI : BaseUI
 	/// </summary>
 	public int GetNowStart()
 	{
-		int iNowStart__ = 0;
+		int iNowStart = 0;
 		for (int istart=1; istart<100000; istart++) {
 			int num = Singleton<DataManager>.Instance.GetDBKey("DB_LevelStar_"+istart, 0);
 			if(num > 0)
 			{
-				iNowStart__ += num;
+				iNowStart += num;
 			}
 			else
 			{
@@ -410,7 +410,7 @@ public class WinUI : BaseUI
 			}
 		}
 
-		return iNowStart__;
+		return iNowStart;
 	}
 
 	/// <summary>
