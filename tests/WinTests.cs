@@ -15,7 +15,7 @@ public class WinTests
 
 	static void NoErrors() => Assert.DoesNotContain(Debug.Logs, l => l.StartsWith("[Error]"));
 
-	// Job 1: score, best score, title, music, life, analytics; stars 0.5 s in, 0.8 s apart; light; Next (+Share).
+	// Score, best score, title, music, life, analytics; stars 0.5 s in, 0.8 s apart; light; Next (+Share).
 	[Theory]
 	[InlineData(W, false)]
 	[InlineData(WC, true)]
@@ -58,7 +58,7 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Job 2: in the China build a first 2-star win pays 2000 a star.
+	// In the China build a first 2-star win pays 2000 a star.
 	[Theory]
 	[InlineData(W)]
 	[InlineData(WC)]
@@ -73,7 +73,7 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Rule: each star tier of a level is paid once: a replay with 2 stars pays nothing (and its chest bar
+	// Each star tier of a level is paid once: a replay with 2 stars pays nothing (and its chest bar
 	// starts at the stars it already has), a later 3-star win 2000 (and its bar rewinds by the one star gained).
 	[Theory]
 	[InlineData(W)]
@@ -106,7 +106,7 @@ public class WinTests
 		DataManager.Instance.SaveDBKey("DB_LevelStar_" + (stars.Length + 1), LevelManager.Instance.iStarResult);
 	}
 
-	// Job 3: the bar fills from 8/10 to 10/10, the box tweens, the Spine box plays "add" and its "use" pays the row;
+	// The bar fills from 8/10 to 10/10, the box tweens, the Spine box plays "add" and its "use" pays the row;
 	// a later win opens the second box.
 	[Theory]
 	[InlineData(W)]
@@ -150,7 +150,7 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Rule: the box opens only when the stars since the row's start reach its istart (10): 9 do not.
+	// The box opens only when the stars since the row's start reach its istart (10): 9 do not.
 	[Fact]
 	public void ChestThreshold()
 	{
@@ -163,7 +163,7 @@ public class WinTests
 		Assert.Equal(0, DB("DB_PropCount_1"));
 	}
 
-	// Rule: WinUI pays the box once: a tap before it opens does nothing, a tap after it opened pays and
+	// WinUI pays the box once: a tap before it opens does nothing, a tap after it opened pays and
 	// closes it, a later tap pays nothing.
 	[Fact]
 	public void ChestPaysOnce()
@@ -185,7 +185,7 @@ public class WinTests
 		Assert.Equal(2, DB("ChinaBoxID"));
 	}
 
-	// Job 4: the first win with DB_iNowPassLevelID 25 unlocks challenges and saves today's key.
+	// The first win with DB_iNowPassLevelID 25 unlocks challenges and saves today's key.
 	[Theory]
 	[InlineData(W)]
 	[InlineData(WC)]
@@ -216,7 +216,7 @@ public class WinTests
 		Assert.Equal(dayKey, DB("DB_OpenChallengeUI" + Util.GetNowTime_Day()));
 	}
 
-	// Job 5: 0.5 s after Next shows, the loss count and login time clear, DB_PlayGame is today, and
+	// 0.5 s after Next shows, the loss count and login time clear, DB_PlayGame is today, and
 	// the 2nd counted win past level 23 asks the activity for an interstitial.
 	[Theory]
 	[InlineData(W)]
@@ -240,7 +240,7 @@ public class WinTests
 		Assert.Contains(AndroidJavaObject.Calls, c => c.Contains("showInterstitial"));
 	}
 
-	// Rule: interstitials on Android with b_isGoolge past level 23, every 2nd win (5th with
+	// Interstitials on Android with b_isGoolge past level 23, every 2nd win (5th with
 	// db_BuyOneUp); ad-free wins are not counted.
 	[Theory]
 	[InlineData(23, 1, 0, 0, true, false, 2)]
@@ -262,7 +262,7 @@ public class WinTests
 		Assert.Equal(winsAfter, DataManager.Instance.winCount);
 	}
 
-	// Job 6: Next ends the level after the press animation and goes back to the level map; rule: outside
+	// Next ends the level after the press animation and goes back to the level map; outside
 	// the China build levels 1 and 2 go straight on to the next level.
 	[Theory]
 	[InlineData(W, 3, false, "LevelScene", 3)]
@@ -287,7 +287,7 @@ public class WinTests
 		Assert.Equal(next, DataManager.iSelectNowLv);
 	}
 
-	// Job 6: close goes to the level map (WinPanel through UI.ClosePanel and its OnExit).
+	// Close goes to the level map (WinPanel through UI.ClosePanel and its OnExit).
 	[Theory]
 	[InlineData(W)]
 	[InlineData(WC)]
@@ -304,7 +304,7 @@ public class WinTests
 			Assert.True(w == null && UI.Instance.panels.Count == 0);
 	}
 
-	// Rule: WinUI ignores presses while BaseUIAnimation.ClickButton plays a press (DataManager.bClick false).
+	// WinUI ignores presses while BaseUIAnimation.ClickButton plays a press (DataManager.bClick false).
 	[Fact]
 	public void WinUIIgnoresPressesDuringAPress()
 	{
@@ -318,7 +318,7 @@ public class WinTests
 		Assert.True(DataManager.bClick);
 	}
 
-	// Job 7: Share feeds the store link and icon (Google Play or iOS), the level and the stars.
+	// Share feeds the store link and icon (Google Play or iOS), the level and the stars.
 	[Theory]
 	[InlineData(W, true)]
 	[InlineData(W, false)]
@@ -339,7 +339,7 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Job 8: TipWinUI plays the win music and its Spine intro, drops the candy effects, then closes.
+	// TipWinUI plays the win music and its Spine intro, drops the candy effects, then closes.
 	[Fact]
 	public void TipWinIntro()
 	{
@@ -366,7 +366,7 @@ public class WinTests
 		NoErrors();
 	}
 
-	// Job 9: WinUIChinaPanel registers itself as the open panel.
+	// WinUIChinaPanel registers itself as the open panel.
 	[Fact]
 	public void WinUIChinaPanelRegisters()
 	{
