@@ -274,14 +274,14 @@ public class BuyChinaPanelBase : BasePanel
 		BtnAnimationBase S_CloseButtonAnim = detail.S_CloseButton_Button.gameObject.AddComponent<BtnAnimationBase>();
 		// The close button uses the STATIC type while the top button below uses NONE. Changing
 		// either changes only its press animation, not what it triggers.
-		S_CloseButtonAnim.SetType(global::BtnType.STATIC);
+		S_CloseButtonAnim.SetType(BtnType.STATIC);
 		// The action is the virtual method, so subclasses that override OnS_CloseButton get their
 		// override without rewiring.
 		S_CloseButtonAnim.SetAction(OnS_CloseButton);
 		// Button_Button comes from the TopImgBg path assigned earlier. No later line reassigns it,
 		// so this is always the top button.
 		BtnAnimationBase ButtonAnim = detail.Button_Button.gameObject.AddComponent<BtnAnimationBase>();
-		ButtonAnim.SetType(global::BtnType.NONE);
+		ButtonAnim.SetType(BtnType.NONE);
 		ButtonAnim.SetAction(OnButton);
 	}
 

@@ -22,7 +22,7 @@ public class GoogleVideoPanelBase : BasePanel
 		try{
 			SetAllMemberValue();
 			InitUI();
-		}catch(System.Exception e) { Debug.LogError("UI error :" + e.ToString()); }
+		}catch(System.Exception e) { Debug.LogError("UI error :" + e); }
 	}
 
 	public void SetAllMemberValue()

@@ -18,7 +18,7 @@ public class LivesPanelBase : BasePanel
 		try{
 			SetAllMemberValue();
 			InitUI();
-		}catch(System.Exception e) { Debug.LogError("UI error :" + e.ToString()); }
+		}catch(System.Exception e) { Debug.LogError("UI error :" + e); }
 	}
 
 	public void SetAllMemberValue()

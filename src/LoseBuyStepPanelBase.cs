@@ -19,7 +19,7 @@ public class LoseBuyStepPanelBase : BasePanel
 		try{
 			SetAllMemberValue();
 			InitUI();
-		}catch(System.Exception e) { Debug.LogError("UI error :" + e.ToString()); }
+		}catch(System.Exception e) { Debug.LogError("UI error :" + e); }
 	}
 
 	public void SetAllMemberValue()

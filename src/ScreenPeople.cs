@@ -7,7 +7,7 @@ public class ScreenPeople : MonoBehaviour
     /// </summary>
     void Start()
     {
-        float fr = (float)Screen.width / (float)Screen.height;
+        float fr = (float)Screen.width / Screen.height;
         Debug.Log("-----------iphone fr = " + fr);
         if (fr >= 0.56f && fr <= 0.57f)
         {

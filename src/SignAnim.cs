@@ -41,10 +41,10 @@ public class SignAnim : MonoBehaviour
         par.transform.SetParent(Panel_btn1.transform, false);
         // The particle is destroyed after 1 s.
         Destroy(par, 1);
-        StartCoroutine(finesShow());
+        StartCoroutine(finishShow());
     }
 
-    IEnumerator finesShow()
+    IEnumerator finishShow()
     {
         yield return new WaitForSeconds(0.5f);
         GameObject right1 = Panel_btn1.transform.FindChild("right1").gameObject;

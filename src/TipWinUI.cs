@@ -28,7 +28,7 @@ public class TipWinUI : BaseUI
 		Singleton<DataManager>.Instance.SetLanguageFont (YOUWIN, Singleton<DataManager>.Instance.LanguageColor [0], 
 		                                                 Singleton<DataManager>.Instance.LanguageColor [2], 
 		                                                 0, "YOUWIN", "Public");
-		TipWinAn.gameObject.SetActive (false);
+		TipWinAn.SetActive (false);
 		Canvas c = transform.GetComponent<Canvas> ();
 		// The canvas is drawn through the main game camera rather than as an overlay.
 		c.renderMode = RenderMode.ScreenSpaceCamera;
@@ -39,7 +39,7 @@ public class TipWinUI : BaseUI
 	{
 		yield return new WaitForSeconds (0.5f);
 		
-		TipWinAn.gameObject.SetActive (true);
+		TipWinAn.SetActive (true);
 		SkeletonAnimation skelet =TipWinAn.GetComponent<SkeletonAnimation>();
 		skelet.state.SetAnimation(0,"add",false);
 		// The handler only runs on events the skeleton raises on later updates, so subscribing
