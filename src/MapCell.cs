@@ -110,24 +110,23 @@ public class MapCell : ScrollCell
         GameObject _obj = Btns[_index];
         _obj.transform.localPosition = new Vector3(pos.x, pos.y);
         _obj.name = level + string.Empty;
-        int _leve = level;
         int _type = 1;
         // Levels beyond the level table fall back to type 1.
-        if(_leve > Singleton<DataManager>.Instance.dDataLevelSelect.Count)
+        if(level > Singleton<DataManager>.Instance.dDataLevelSelect.Count)
         {
             _type = 1;
         }
         else
         {
-            _type = int.Parse(Singleton<DataManager>.Instance.dDataLevelSelect["" + _leve]["type"]);
+            _type = int.Parse(Singleton<DataManager>.Instance.dDataLevelSelect["" + level]["type"]);
         }
         
         Image _icon = _obj.transform.GetComponent<Image>();
 
-        int starCount = Singleton<DataManager>.Instance.GetDBKey("DB_LevelStar_" + _leve, 0);
+        int starCount = Singleton<DataManager>.Instance.GetDBKey("DB_LevelStar_" + level, 0);
         MapBtn m_btn = _obj.GetComponent<MapBtn>();
         m_btn.SetStarLv(starCount);
-        m_btn.SetLevel(_leve);
+        m_btn.SetLevel(level);
         if (starCount > 0)
         {
             if (_type == 8)
@@ -162,7 +161,7 @@ public class MapCell : ScrollCell
         {
             NowPassLevelID--;
         }
-        if (NowPassLevelID == _leve)
+        if (NowPassLevelID == level)
         {
             if (_type == 8)
             {
@@ -178,20 +177,20 @@ public class MapCell : ScrollCell
             MapController.controller.PeopleObjIcon.transform.localPosition = new Vector3(pos.x + 360, pos.y + DataIndex * 1280 + 125);
         }
         // NextLevelBtn is the level after the last passed one, whether or not OpenNewLevel is set.
-        if (Singleton<UserManager>.Instance.iNowPassLevelID + 1 == _leve)
+        if (Singleton<UserManager>.Instance.iNowPassLevelID + 1 == level)
         {
             MapController.controller.NextLevelBtn = _obj;
         }
         // Once the final level is passed, there is no next button, so the marker stays on the last
         // level.
-        if (Singleton<UserManager>.Instance.iNowPassLevelID == DataManager.iLevelMax && Singleton<UserManager>.Instance.iNowPassLevelID == _leve)
+        if (Singleton<UserManager>.Instance.iNowPassLevelID == DataManager.iLevelMax && Singleton<UserManager>.Instance.iNowPassLevelID == level)
         {
             MapController.controller.PeopleObjIcon.transform.localPosition = new Vector3(pos.x + 360, pos.y + DataIndex * 1280 + 125);
         }
 
             if (Singleton<UserManager>.Instance.OpenNewLevel)
         {
-            if (Singleton<UserManager>.Instance.iNowPassLevelID == _leve)
+            if (Singleton<UserManager>.Instance.iNowPassLevelID == level)
             {
                 // While a new level is being opened, the passed button and its stars are kept so
                 // the controller can use them later.
@@ -203,7 +202,7 @@ public class MapCell : ScrollCell
         else
         {
            
-            if (Singleton<UserManager>.Instance.iNowPassLevelID + 1 == _leve)
+            if (Singleton<UserManager>.Instance.iNowPassLevelID + 1 == level)
             {
                 GameObject eff_obj = Instantiate(MapController.controller.parUI_levelSelectObj);
                 eff_obj.transform.position = new Vector3(0, 15, 0);
